@@ -1,0 +1,26 @@
+using System;
+
+namespace Ralnotix.P2P.Standard.NetSDK
+{
+    public struct NetInPlayBackByTimeInfo
+    {
+        public NetTime stStartTime;
+        public NetTime stStopTime;
+        public IntPtr hWnd;
+        /// <summary>
+        /// The delegate becomes a native function pointer, so keep it referenced while playback may
+        /// call it.
+        /// </summary>
+        public NetSdk.fDownLoadPosCallBack cbDownLoadPos;
+        public IntPtr dwPosUser;
+        public NetSdk.DataCallBack fDownLoadDataCallBack;
+        public IntPtr dwDataUser;
+        public int nPlayDirection;
+        public int nWaittime;
+        /// <summary>
+        /// Marshalled inline as a 1024-byte block, so size the array to match.
+        /// </summary>
+        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 1024)]
+        public Byte[] bReserved;
+    }
+}
