@@ -11,6 +11,8 @@ namespace NorneDex.Desktop
         /// </summary>
         public WebApiException() { }
 
+        public WebApiException(string message) : base(message) { }
+
         public WebApiException(string message, Exception innerException)
             : base(message, innerException) { }
 
