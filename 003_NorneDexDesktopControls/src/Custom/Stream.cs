@@ -40,7 +40,7 @@ namespace NorneDex.Desktop.Controls.Custom
         /// Online status is read from the client each time, so it turns false as soon as the device
         /// drops or the client is disposed.
         /// </summary>
-        public bool Streaming => _client != null && _client.GetDevice(_uid) != null && _client.GetDevice(_uid).Status == DeviceConnectionStatus.Online;
+        public bool Streaming => _client != null && _client.GetDevice(_uid) != null && _client.GetDevice(_uid).Status == DeviceConnectionStatus.Connected;
 
         public bool Recording => Streaming && _client.GetDevice(_uid).Recording;
         public bool SoundPlaying { get; private set; }
@@ -128,7 +128,7 @@ namespace NorneDex.Desktop.Controls.Custom
                     return new Tuple<bool, string>(false, Strings.Controls_Custom_Stream_FailedToConnect);
                 }
 
-                if (device.Status != DeviceConnectionStatus.Online)
+                if (device.Status != DeviceConnectionStatus.Connected)
                 {
                     // A device returned but not online gets one more connect attempt; its result
                     // is not checked here, so a failure shows up when the stream start fails.

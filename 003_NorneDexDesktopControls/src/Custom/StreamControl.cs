@@ -291,7 +291,7 @@ namespace NorneDex.Desktop.Controls.Custom
                 Uid = uid,
                 Token = token,
                 ChannelId = channelId,
-                RealPlayType = RealPlayType.Main,
+                RealPlayType = RealPlayType.MainStream,
                 AuthType = authType
             };
             return await StartStream(client, startTime, endTime);
