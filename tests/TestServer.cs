@@ -1,6 +1,8 @@
 using CloudApi;
 using Newtonsoft.Json.Linq;
+using RC.ApiClient.Entities;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -24,6 +26,10 @@ namespace Tests
 
         /// <summary>A port with nothing listening on it: a server that is down.</summary>
         public static string DownUrl => $"http://127.0.0.1:{FreePort()}/";
+
+        /// <summary>The first user's sites as the data file holds them.</summary>
+        public static List<SiteWithCamerasEntry> Sites() =>
+            JObject.Parse(File.ReadAllText(Path.Combine(Folder, "data.json")))["users"][0]["sites"].ToObject<List<SiteWithCamerasEntry>>();
 
         public static int FreePort()
         {

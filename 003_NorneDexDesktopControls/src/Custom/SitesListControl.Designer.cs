@@ -65,7 +65,7 @@ namespace NorneDex.Desktop.Controls.Custom
             // 
             // treeViewIcons
             // 
-            this.treeViewIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("treeViewIcons.ImageStream")));
+            this.treeViewIcons.Images.AddRange(new System.Drawing.Image[] { global::NorneDex.Desktop.Properties.Resources.Icon_Site, global::NorneDex.Desktop.Properties.Resources.Icon_Camera, global::NorneDex.Desktop.Properties.Resources.Icon_Nvr, global::NorneDex.Desktop.Properties.Resources.Icon_NvrCamera, global::NorneDex.Desktop.Properties.Resources.Icon_Checkbox, global::NorneDex.Desktop.Properties.Resources.Icon_CheckboxChecked, global::NorneDex.Desktop.Properties.Resources.Icon_Star, global::NorneDex.Desktop.Properties.Resources.Icon_Bookmark });
             this.treeViewIcons.TransparentColor = System.Drawing.Color.Transparent;
             this.treeViewIcons.Images.SetKeyName(0, "Icon_Site.png");
             this.treeViewIcons.Images.SetKeyName(1, "Icon_Camera.png");
@@ -189,14 +189,14 @@ namespace NorneDex.Desktop.Controls.Custom
             // 
             // DelButtonIcons
             // 
-            this.DelButtonIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("DelButtonIcons.ImageStream")));
+            this.DelButtonIcons.Images.AddRange(new System.Drawing.Image[] { global::NorneDex.Desktop.Properties.Resources.Icon_CancelDownloadGray, global::NorneDex.Desktop.Properties.Resources.Icon_CancelDownloadRed });
             this.DelButtonIcons.TransparentColor = System.Drawing.Color.Transparent;
             this.DelButtonIcons.Images.SetKeyName(0, "Icon_CancelDownloadGray.png");
             this.DelButtonIcons.Images.SetKeyName(1, "Icon_CancelDownloadRed.png");
             // 
             // EditButtonIcons
             // 
-            this.EditButtonIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("EditButtonIcons.ImageStream")));
+            this.EditButtonIcons.Images.AddRange(new System.Drawing.Image[] { global::NorneDex.Desktop.Properties.Resources.Icon_Edit, global::NorneDex.Desktop.Properties.Resources.Icon_EditRed });
             this.EditButtonIcons.TransparentColor = System.Drawing.Color.Transparent;
             this.EditButtonIcons.Images.SetKeyName(0, "Icon_Edit.png");
             this.EditButtonIcons.Images.SetKeyName(1, "Icon_EditRed.png");

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using NorneDex.Desktop.Common.Managers.ContextManager;
 using NorneDex.Desktop.Controls.Common;
 using NorneDex.Desktop.Controls.Dialogs;
 using NorneDex.Desktop.Entities;
@@ -178,7 +177,7 @@ namespace NorneDex.Desktop.Controls.Custom
             // DoubleClick.
             if (deviceFilter == DeviceType.None)
             {
-                deviceFilter = (Context.ActiveTab == Tab.Live) ? DeviceType.All : DeviceType.DoubleClick;
+                deviceFilter = (Context.ActiveTab == Tab.LiveView) ? DeviceType.All : DeviceType.DoubleClick;
             }
 
             // Add saved environments
@@ -272,7 +271,7 @@ namespace NorneDex.Desktop.Controls.Custom
 
             // Favourites appear only on the Live tab and only when at least one is saved;
             // otherwise null is returned.
-            if (Context.ActiveTab == Tab.Live)
+            if (Context.ActiveTab == Tab.LiveView)
             {
                 if (Context.Environments.Count > 0)
                 {

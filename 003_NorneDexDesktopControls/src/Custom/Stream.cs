@@ -34,7 +34,7 @@ namespace NorneDex.Desktop.Controls.Custom
         private PtzControlWrapper _ptzControlWrapper;
         private ElapsedTimeLabel _streamRecordingLabel;
 
-        private readonly string _cacheFileFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\ExampleCo\NorneDexDesktop\cache";
+        private readonly string _cacheFileFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\RALNOTIX\NorneDexDesktop\cache";
 
         /// <summary>
         /// Online status is read from the client each time, so it turns false as soon as the device

@@ -347,7 +347,7 @@ namespace NorneDex.Desktop.Controls.Custom
 
         /// <summary>
         /// This writes a blurred snapshot to
-        /// &lt;AppData&gt;\ExampleVendor\NorneDexDesktop\cache\&lt;uid&gt;.jpg. It first captures
+        /// &lt;AppData&gt;\RALNOTIX\NorneDexDesktop\cache\&lt;uid&gt;.jpg. It first captures
         /// &lt;uid&gt;_tmp.jpg and deletes that afterwards. Errors are logged and never thrown,
         /// because the timer handler has no caller to receive them.
         /// </summary>
@@ -366,7 +366,7 @@ namespace NorneDex.Desktop.Controls.Custom
                 }
 
                 string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
-                              @"\ExampleVendor\NorneDexDesktop\cache";
+                              @"\RALNOTIX\NorneDexDesktop\cache";
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);

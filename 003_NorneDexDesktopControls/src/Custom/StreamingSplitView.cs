@@ -259,7 +259,7 @@ namespace NorneDex.Desktop.Controls.Custom
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left &&
                 dragBoxFromMouseDown != Rectangle.Empty &&
-                !dragBoxFromMouseDown.Contains(e.X, e.Y))
+                !dragBoxFromMouseDown.Contains(((Control)sender).PointToScreen(e.Location)))
             {
                 // DoDragDrop runs a modal loop and returns when the drop ends. The payload is the
                 // source slot index.
@@ -769,7 +769,7 @@ namespace NorneDex.Desktop.Controls.Custom
 
             while (streamIndex < _streams.Count)
             {
-                if (_streams[streamIndex].Authorizing || _streams[streamIndex].ConnectionStatus != VideoConnectionStatus.Disconnected)
+                if (_streams[streamIndex].Authorizing || _streams[streamIndex].ConnectionStatus != ConnectionStatus.Disconnected)
                     streamIndex++;
                 else
                 {
@@ -931,7 +931,7 @@ namespace NorneDex.Desktop.Controls.Custom
                 streamControl.Height = height;
                 Controls.Add(streamControl);
                 left += width;
-                if (left == width * left)
+                if (left == width * 3)
                 {
                     left = 0;
                     top += height;
@@ -980,7 +980,7 @@ namespace NorneDex.Desktop.Controls.Custom
                 streamControl.Height = height;
                 Controls.Add(streamControl);
                 left += width;
-                if (left == width * left)
+                if (left == width * 4)
                 {
                     left = 0;
                     top += height;

@@ -392,14 +392,14 @@ namespace NorneDex.Desktop.Controls.Custom
 				this._selectedStartTime = this.GetIndicationPosition();
 				this._selectedEndTime = this.GetTimeSpanFromPoint(mouseEventArgs.X - 26);
 				this.TimelineDisplay.Invalidate();
-				await Context.Analytics.TrackEvent("Timeline", "Select", "Select time range", userId: Context.UserSettings.Fingerprint, customerId: Context.UserInformation?.UserId.ToString());
+				await Context.Analytics.TrackEvent("Timeline", "Select", "Select time range", fingerprint: Context.UserSettings.Fingerprint, userId: Context.UserInformation?.UserId.ToString());
 			}
 			else if (this._selectedEndTime != TimeSpan.Zero)
 			{
 				this._selectedStartTime = TimeSpan.Zero;
 				this._selectedEndTime = TimeSpan.Zero;
 				this.TimelineDisplay.Invalidate();
-				await Context.Analytics.TrackEvent("Timeline", "Unselect", "Unselect time range", userId: Context.UserSettings.Fingerprint, customerId: Context.UserInformation?.UserId.ToString());
+				await Context.Analytics.TrackEvent("Timeline", "Unselect", "Unselect time range", fingerprint: Context.UserSettings.Fingerprint, userId: Context.UserInformation?.UserId.ToString());
 			}
 			else
 			{

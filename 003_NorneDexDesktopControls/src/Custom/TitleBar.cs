@@ -319,7 +319,7 @@ namespace NorneDex.Desktop.Controls.Custom
             var logoutDialog = new Logout();
             logoutDialog.LogoutConfirmed += LogoutDialog_LogoutConfirmed;
 
-            Dialog logoutOption = new Dialog(ParentForm, logoutDialog, null, Dialog.Size.Medium);
+            Dialog logoutOption = new Dialog(ParentForm, logoutDialog, null);
             logoutOption.Show();
             await Context.Analytics.TrackEvent("Buttons", "Click", "Logout", userId: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
             
@@ -329,7 +329,7 @@ namespace NorneDex.Desktop.Controls.Custom
         {
             Logger.Info("User clicked about button");
             var about = new About();
-            Dialog aboutDialog = new Dialog(ParentForm, about, null, Dialog.Size.Medium);
+            Dialog aboutDialog = new Dialog(ParentForm, about, null);
             aboutDialog.Show();
             await Context.Analytics.TrackEvent("Buttons", "Click", "About", userId: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
             
@@ -397,7 +397,7 @@ namespace NorneDex.Desktop.Controls.Custom
             // having happened first.
             var streams = _mcScreen.StreamingSplitView.GetLiveStreams();
             var dialog = new SaveEnvironment(_mcScreen.StreamingSplitView.CurrentView, streams, _mcScreen.SiteSessions);
-            using (var saveEnvironment = new Dialog(ParentForm, dialog, dialog.FocusControl, Dialog.Size.Medium))
+            using (var saveEnvironment = new Dialog(ParentForm, dialog, dialog.FocusControl))
             {
                 if (await saveEnvironment.ShowDialogAsync() == DialogResult.OK)
                 {

@@ -42,7 +42,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
 
             // The dialog hides only after this call completes; with no user information the user
             // id is sent as null.
-            await Context.Analytics.TrackEvent("Buttons", "Click", "About OK", userid: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
+            await Context.Analytics.TrackEvent("Buttons", "Click", "About OK", userId: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
 
             ((Dialog)this.Parent).Hide();
         }

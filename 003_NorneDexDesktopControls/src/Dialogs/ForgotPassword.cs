@@ -70,7 +70,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
                 LabelError.Show();
                 return; 
             }
-            if (result.RecoveryResult != PasswordRecoveryResult.Ok)
+            if (result.RecoveryResult != PasswordRecoveryResult.NoError)
             {
                 LabelError.Text = NorneDex.Desktop.Properties.Strings.Controls_Dialogs_ForgotPassword_GeneralError;
                 LabelError.Show();

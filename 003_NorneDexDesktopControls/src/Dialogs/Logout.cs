@@ -46,13 +46,13 @@ namespace NorneDex.Desktop.Controls.Dialogs
         {
             logger.Info("Logout was cancled by the user");
             // With no user information the user id is sent as null; hiding waits for this call.
-            await Context.Analytics.TrackEvent("Buttons", "Click", "Cancel Logout", userid: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
+            await Context.Analytics.TrackEvent("Buttons", "Click", "Cancel Logout", userId: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
             ((Dialog)this.Parent).Hide();
         }
 
         private async void BtnLogout_Click(object sender, EventArgs e)
         {
-            await Context.Analytics.TrackEvent("Buttons", "Click", "Logout", userid: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
+            await Context.Analytics.TrackEvent("Buttons", "Click", "Logout", userId: Context.UserInformation?.UserId.ToString(), fingerprint: Context.UserSettings.Fingerprint);
             // Subscribers run after the analytics call and before the dialog hides; with none,
             // confirming only hides it.
             this.LogoutConfirmed?.Invoke(this, null);

@@ -344,7 +344,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
             var gridViewSelection = new SplitViewSelection(this._splitViewSelection);
             gridViewSelection.SelectionApplied += GridViewSelected;
 
-            var dialog = new Dialog(this.ParentForm, gridViewSelection, yAxis: Dialog.AxisPosition.Stretch);
+            var dialog = new Dialog(this.ParentForm, gridViewSelection);
             dialog.Show();
         }
 
@@ -442,7 +442,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
             // found, its own dialog has already been shown.
             if (!string.IsNullOrEmpty(text) || !string.IsNullOrEmpty(title))
             {
-                var updateMessage = new Error(text, title, UseFont: 11.25f) { Width = 500 };
+                var updateMessage = new Error(text, title, fontSize: 11.25f) { Width = 500 };
                 var updateDialog = new Dialog(this, updateMessage);
                 updateDialog.Show();
             }
@@ -591,14 +591,14 @@ namespace NorneDex.Desktop.Controls.Dialogs
                 ShowLogsSize();
 
                 Logger.Info("Log files were successfully sent to Ralnotix");
-                var okMessage = new Error(Strings.Controls_Screens_Settings_UploadingLogsDoneMessage, Strings.Controls_Screens_Settings_UploadingLogsTitle, UseFont: 11.25f) { Width = 500 };
+                var okMessage = new Error(Strings.Controls_Screens_Settings_UploadingLogsDoneMessage, Strings.Controls_Screens_Settings_UploadingLogsTitle, fontSize: 11.25f) { Width = 500 };
                 var okDialog = new Dialog(this, okMessage);
                 okDialog.Show();
             }
             else
             {
                 Logger.Info("Sending log files to Ralnotix failed!");
-                var errorMessage = new Error(Strings.Controls_Screens_Settings_UploadingLogsError, Strings.Controls_Screens_Settings_UploadingLogsTitle, UseFont: 11.25f) { Width = 500 };
+                var errorMessage = new Error(Strings.Controls_Screens_Settings_UploadingLogsError, Strings.Controls_Screens_Settings_UploadingLogsTitle, fontSize: 11.25f) { Width = 500 };
                 var errorDialog = new Dialog(this, errorMessage);
                 errorDialog.Show();
             }

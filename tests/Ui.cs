@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// One WinForms thread with a message loop for every test, and helpers to drive controls on it.
+    /// </summary>
+    /// <summary>
+    /// The program's settings, layouts, cache and logs go to a folder of this test run.
+    /// </summary>
+    internal static class TestAppData
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Isolate()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "nornedex-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+        }
+    }
+
+    /// <summary>
+    /// One WinForms thread with a message loop for every test, and helpers to drive controls on it.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly Lazy<Form> Host = new Lazy<Form>(() =>
+        {
+            Form host = null;
+            using (var ready = new ManualResetEventSlim())
+            {
+                var thread = new Thread(() =>
+                {
+                    host = new Form();
+                    _ = host.Handle;
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.Wait();
+            }
+            return host;
+        });
+
+        /// <summary>Runs the action on the UI thread and waits for the task it returns.</summary>
+        public static T Run<T>(Func<Task<T>> action)
+        {
+            var done = new TaskCompletionSource<T>();
+            Host.Value.BeginInvoke((Action)(async () =>
+            {
+                try { done.SetResult(await action()); }
+                catch (Exception e) { done.SetException(e); }
+            }));
+            if (!done.Task.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("The UI action did not finish.");
+            return done.Task.Result;
+        }
+
+        public static void Run(Func<Task> action) => Run(async () => { await action(); return true; });
+
+        public static T Run<T>(Func<T> action) => Run(() => Task.FromResult(action()));
+
+        public static void Run(Action action) => Run(() => { action(); return true; });
+
+        /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("The condition did not come true.");
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>The child control of that name, however deep.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control =>
+            (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>Raises the control's Click as a mouse click would.</summary>
+        public static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
+
+        /// <summary>Calls a protected On... method of a control, raising its event.</summary>
+        public static void Raise(Control control, string method, EventArgs args) =>
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(control, new object[] { args });
+    }
+}
