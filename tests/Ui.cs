@@ -48,6 +48,7 @@ namespace Tests
             {
                 var thread = new Thread(() =>
                 {
+                    Application.ThreadException += (sender, e) => Console.WriteLine("UI thread exception: " + e.Exception);
                     host = new Form();
                     _ = host.Handle;
                     ready.Set();
@@ -76,7 +77,8 @@ namespace Tests
 
         public static void Run(Func<Task> action) => Run(async () => { await action(); return true; });
 
-        public static T Run<T>(Func<T> action) => Run(() => Task.FromResult(action()));
+        /// <summary>Runs the action on the UI thread; called from it, it runs at once.</summary>
+        public static T Run<T>(Func<T> action) => Host.Value.InvokeRequired ? Run(() => Task.FromResult(action())) : action();
 
         public static void Run(Action action) => Run(() => { action(); return true; });
 

@@ -20,6 +20,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
 
         public LanguageSelection()
         {
+            Name = "LanguageSelection";
             Size = new Size(352, 30 + Language.All.Count * 44);
             var top = 20;
             foreach (var language in Language.All)

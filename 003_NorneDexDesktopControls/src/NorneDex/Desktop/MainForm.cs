@@ -67,12 +67,9 @@ namespace NorneDex.Desktop
             Controls.Add(_screen);
             // The filling screen must be first in z-order so the docked title bar keeps its place.
             _screen.BringToFront();
+            // Only removed: the caller is often the previous screen itself, still running.
             if (previous != null)
-            {
                 Controls.Remove(previous);
-                // Disposed once the caller, often the previous screen itself, has returned.
-                BeginInvoke((MethodInvoker)previous.Dispose);
-            }
         }
 
         /// <summary>

@@ -3,12 +3,15 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using NLog;
 using NorneDex.Desktop.Entities;
 
 namespace NorneDex.Desktop
 {
     internal static class Program
     {
+        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+
         /// <summary>
         /// Held open while the program runs; its lock tells a second start that one is running.
         /// </summary>
@@ -21,6 +24,8 @@ namespace NorneDex.Desktop
             if (!Context.UserSettings.AllowMultipleInstances && !TakeInstanceLock())
                 return;
 
+            // An error in a UI event handler is logged rather than stopping the program.
+            Application.ThreadException += (sender, e) => Logger.Error(e.Exception, "Unhandled exception on the UI thread");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());
