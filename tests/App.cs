@@ -1,6 +1,10 @@
+using CloudApi;
 using NorneDex.Desktop;
+using NorneDex.Desktop.Controls.Common;
+using NorneDex.Desktop.Controls.Screens;
 using NorneDex.Desktop.Entities;
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -24,6 +28,32 @@ namespace Tests
                 form.Show();
                 return form;
             });
+        }
+
+        public static void TypeAndLogin(MainForm form, string email, string password, bool remember = false)
+        {
+            var screen = Ui.Run(() => form.Controls.OfType<LoginScreen>().Single());
+            Ui.Run(() =>
+            {
+                Ui.Find<RoundTextbox>(screen, "txtUsername").Text = email;
+                Ui.Find<RoundTextbox>(screen, "txtPassword").Text = password;
+                Ui.Find<CheckBox>(screen, "cbRemember").Checked = remember;
+                Ui.Click(Ui.Find<GradientButton>(screen, "LoginButton"));
+            });
+        }
+
+        /// <summary>Starts the program and logs in as the data file's first user.</summary>
+        public static MainForm LogIn(CloudServer server, Action<UserSettings> editSettings = null)
+        {
+            var form = Start(server.BaseUrl, s =>
+            {
+                s.FingerprintHash = null;
+                s.DownloadDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+                editSettings?.Invoke(s);
+            });
+            TypeAndLogin(form, "anna@example.com", "Camera#2026");
+            Ui.WaitFor(() => form.MissionControlScreen != null);
+            return form;
         }
 
         /// <summary>The shown dialog content of that name, once the dialog has painted it.</summary>

@@ -20,18 +20,6 @@ namespace Tests
 
         private static LoginScreen Screen(MainForm form) => Ui.Run(() => form.Controls.OfType<LoginScreen>().Single());
 
-        private static void TypeAndLogin(MainForm form, string email, string password, bool remember = false)
-        {
-            var screen = Screen(form);
-            Ui.Run(() =>
-            {
-                Ui.Find<RoundTextbox>(screen, "txtUsername").Text = email;
-                Ui.Find<RoundTextbox>(screen, "txtPassword").Text = password;
-                Ui.Find<CheckBox>(screen, "cbRemember").Checked = remember;
-                Ui.Click(Ui.Find<GradientButton>(screen, "LoginButton"));
-            });
-        }
-
         private static void WaitForMessage(MainForm form, string message)
         {
             var screen = Screen(form);
@@ -44,12 +32,12 @@ namespace Tests
             using (var server = TestServer.Start(data => data["maxLoginAttempts"] = 2))
             {
                 var form = App.Start(server.BaseUrl, s => s.FingerprintHash = null);
-                TypeAndLogin(form, Email, "wrong");
+                App.TypeAndLogin(form, Email, "wrong");
                 WaitForMessage(form, Strings.Controls_Screens_Login_WrongUserOrPassword);
-                TypeAndLogin(form, "bob@example.com", "Bob#2026");
+                App.TypeAndLogin(form, "bob@example.com", "Bob#2026");
                 WaitForMessage(form, Strings.Controls_Screens_Login_AccountLocked);
 
-                TypeAndLogin(form, Email, Password);
+                App.TypeAndLogin(form, Email, Password);
                 Ui.WaitFor(() => form.MissionControlScreen != null);
                 Assert.Equal(Email, Context.UserInformation.Email);
                 Assert.Equal(3, Context.Sites.Count);
@@ -58,7 +46,7 @@ namespace Tests
             }
 
             var offline = App.Start(TestServer.DownUrl);
-            TypeAndLogin(offline, Email, Password);
+            App.TypeAndLogin(offline, Email, Password);
             WaitForMessage(offline, Strings.Controls_Screens_Login_ServerCommunicationProblem);
             App.Close(offline);
         }
@@ -70,7 +58,7 @@ namespace Tests
             using (var server = TestServer.Start(port: port))
             {
                 var form = App.Start(server.BaseUrl, s => s.FingerprintHash = null);
-                TypeAndLogin(form, Email, Password, remember: true);
+                App.TypeAndLogin(form, Email, Password, remember: true);
                 Ui.WaitFor(() => form.MissionControlScreen != null);
                 App.Close(form);
                 var stored = UserSettings.LoadSettings();

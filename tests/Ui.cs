@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -33,6 +34,8 @@ namespace Tests
             var folder = Path.Combine(Path.GetTempPath(), "nornedex-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            // The program runs from its own folder, where its relative files are.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         }
     }
 
@@ -82,11 +85,21 @@ namespace Tests
 
         public static void Run(Action action) => Run(() => { action(); return true; });
 
+        /// <summary>Starts the action on the UI thread without waiting for it, as for a modal loop.</summary>
+        public static void Post(Action action) => Host.Value.BeginInvoke(action);
+
+        /// <summary>Every control under the parent, however deep.</summary>
+        public static IEnumerable<Control> Descendants(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
         /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
-        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        public static void WaitFor(Func<bool> condition, int seconds = 20) => WaitOnTestThread(() => Run(condition), seconds);
+
+        /// <summary>Waits until the condition, checked on the test thread, holds.</summary>
+        public static void WaitOnTestThread(Func<bool> condition, int seconds = 20)
         {
             var end = DateTime.Now.AddSeconds(seconds);
-            while (!Run(condition))
+            while (!condition())
             {
                 if (DateTime.Now > end)
                     throw new TimeoutException("The condition did not come true.");
@@ -97,6 +110,10 @@ namespace Tests
         /// <summary>The child control of that name, however deep.</summary>
         public static T Find<T>(Control parent, string name) where T : Control =>
             (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>A private field of a control, such as a menu item the designer made.</summary>
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
         /// <summary>Raises the control's Click as a mouse click would.</summary>
         public static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);

@@ -165,7 +165,8 @@ namespace CloudApi
                 ["authenticationToken"] = NewToken(),
                 ["p2pSessionTimeOut"] = (int)_data["p2pSessionSeconds"],
                 ["authType"] = 19,
-                ["channelNo"] = null
+                // A camera's own session shows its only channel; a recorder's leaves the channel to the caller.
+                ["channelNo"] = isCamera ? (JToken)0 : null
             });
         }
 

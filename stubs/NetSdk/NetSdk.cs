@@ -40,7 +40,11 @@ namespace Ralnotix.P2P.Standard.NetSDK
         {
             public string Uid;
             public JObject Device;
+            /// <summary>The PTZ move running, shown on the test card.</summary>
+            public string PtzMove;
         }
+
+        private static readonly string[] PtzMoves = { "Up", "Down", "Left", "Right", "LeftUp", "RightUp", "LeftDown", "RightDown", "ZoomIn", "ZoomOut" };
 
         private class Play
         {
@@ -179,8 +183,13 @@ namespace Ralnotix.P2P.Standard.NetSDK
         }
 
         /// <summary>Starts or stops a pan, tilt or zoom command (0-7 the eight directions, 8 zoom in, 9 zoom out).</summary>
-        public static bool PtzControl(IntPtr login, int channel, int command, bool stop) =>
-            Get(login) is Login device && (bool?)device.Device["ptz"] == true && command >= 0 && command <= 9;
+        public static bool PtzControl(IntPtr login, int channel, int command, bool stop)
+        {
+            if (!(Get(login) is Login device) || (bool?)device.Device["ptz"] != true || command < 0 || command >= PtzMoves.Length)
+                return false;
+            device.PtzMove = stop ? null : PtzMoves[command];
+            return true;
+        }
 
         /// <summary>The recorded periods of a channel that overlap a time range; type 0 is every type.</summary>
         public static NetTime[][] QueryRecordFile(IntPtr login, int channel, int recordType, NetTime start, NetTime end) =>
@@ -268,6 +277,8 @@ namespace Ralnotix.P2P.Standard.NetSDK
                 var text = $"{play.Login.Uid}\nchannel {play.Channel}\n{play.Time:yyyy-MM-dd HH:mm:ss}" +
                            (play.PlaybackStart == null ? "" : $"\nplayback x{play.Speed}{(play.Paused ? " paused" : "")}");
                 graphics.DrawString(text, font, Brushes.White, 20, 20);
+                if (play.Login.PtzMove != null)
+                    graphics.DrawString("PTZ " + play.Login.PtzMove, font, Brushes.White, 20, 300);
             }
             return bitmap;
         }

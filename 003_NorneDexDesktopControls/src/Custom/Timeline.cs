@@ -220,7 +220,7 @@ namespace NorneDex.Desktop.Controls.Custom
 							TimeSpan timeSpan = markedTime[1].TimeOfDay;
 							// A range that ends on a later day is extended past 24:00 so its bar
 							// reaches past midnight.
-							if (markedTime[1].Day > markedTime[0].Day)
+							if (markedTime[1].Date > markedTime[0].Date)
 								timeSpan = timeSpan.Add(TimeSpan.FromHours(24.0));
 							int pointFromTimespan1 = this.GetPointFromTimespan(timeOfDay);
 							int pointFromTimespan2 = this.GetPointFromTimespan(timeSpan);

@@ -58,7 +58,7 @@ namespace NorneDex.Desktop
             }
             else
             {
-                var missionControlScreen = new MissionControlScreen();
+                var missionControlScreen = new MissionControlScreen(_titleBar);
                 _screen = missionControlScreen;
                 _titleBar.ShowAppButtons(missionControlScreen);
             }
