@@ -15,9 +15,14 @@ namespace Tests
     /// </summary>
     public static class App
     {
-        public static MainForm Start(string cloudUrl, Action<UserSettings> editSettings = null)
+        /// <summary>
+        /// Starts from the default settings, keeping the machine's fingerprint and remembered login,
+        /// or, with keepSettings, from all the saved ones.
+        /// </summary>
+        public static MainForm Start(string cloudUrl, Action<UserSettings> editSettings = null, bool keepSettings = false)
         {
-            var settings = UserSettings.LoadSettings();
+            var saved = UserSettings.LoadSettings();
+            var settings = keepSettings ? saved : new UserSettings { Fingerprint = saved.Fingerprint, FingerprintHash = saved.FingerprintHash, RememberedUsername = saved.RememberedUsername };
             settings.CloudApiUrl = cloudUrl;
             editSettings?.Invoke(settings);
             UserSettings.SaveSettings(settings).Wait();
@@ -43,14 +48,15 @@ namespace Tests
         }
 
         /// <summary>Starts the program and logs in as the data file's first user.</summary>
-        public static MainForm LogIn(CloudServer server, Action<UserSettings> editSettings = null)
+        public static MainForm LogIn(CloudServer server, Action<UserSettings> editSettings = null, bool keepSettings = false)
         {
             var form = Start(server.BaseUrl, s =>
             {
                 s.FingerprintHash = null;
-                s.DownloadDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+                if (!keepSettings)
+                    s.DownloadDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
                 editSettings?.Invoke(s);
-            });
+            }, keepSettings);
             TypeAndLogin(form, "anna@example.com", "Camera#2026");
             Ui.WaitFor(() => form.MissionControlScreen != null);
             return form;
@@ -62,6 +68,9 @@ namespace Tests
             Ui.WaitFor(() => form.Controls.Find(name, true).Any(c => c.Visible));
             return Ui.Run(() => (T)form.Controls.Find(name, true).Last(c => c.Visible));
         }
+
+        /// <summary>True once the dialog holding the content was taken off its window.</summary>
+        public static bool Closed(Control content) => content.Parent?.Parent?.Parent == null;
 
         public static void Close(Form form) => Ui.Run(() => form.Dispose());
     }

@@ -45,7 +45,7 @@ namespace Tests
                 App.Close(form);
             }
 
-            var offline = App.Start(TestServer.DownUrl);
+            var offline = App.Start(TestServer.DownUrl, s => s.FingerprintHash = null);
             App.TypeAndLogin(offline, Email, Password);
             WaitForMessage(offline, Strings.Controls_Screens_Login_ServerCommunicationProblem);
             App.Close(offline);
@@ -65,7 +65,7 @@ namespace Tests
                 Assert.Equal(Email, stored.RememberedUsername);
                 Assert.False(string.IsNullOrEmpty(new Cipher().Decrypt(stored.FingerprintHash, stored.Fingerprint)));
 
-                var again = App.Start(server.BaseUrl);
+                var again = App.Start(server.BaseUrl, keepSettings: true);
                 Ui.WaitFor(() => again.MissionControlScreen != null);
                 Assert.Equal(Email, Context.UserInformation.Email);
                 App.Close(again);
@@ -73,7 +73,7 @@ namespace Tests
 
             using (var restarted = TestServer.Start(port: port))
             {
-                var form = App.Start(restarted.BaseUrl);
+                var form = App.Start(restarted.BaseUrl, keepSettings: true);
                 WaitForMessage(form, Strings.Controls_Screens_Login_SessionExpired);
                 Assert.Null(UserSettings.LoadSettings().FingerprintHash);
                 App.Close(form);
@@ -111,7 +111,7 @@ namespace Tests
         [Fact]
         public void ChoosingHebrewSavesItAndRebuildsTheScreenRightToLeft()
         {
-            var form = App.Start(TestServer.DownUrl, s => { s.FingerprintHash = null; s.LanguageCode = "en-US"; });
+            var form = App.Start(TestServer.DownUrl, s => s.FingerprintHash = null);
             var before = Screen(form);
             Ui.Run(() => Ui.Click(Ui.Find<Label>(before, "LanguageLabel")));
             var selection = App.Dialog<LanguageSelection>(form, "LanguageSelection");
@@ -123,7 +123,6 @@ namespace Tests
             Assert.Equal("he-IL", Ui.Run(() => CultureInfo.CurrentUICulture.Name));
             Assert.Equal("עברית", Ui.Run(() => Ui.Find<Label>(Screen(form), "LanguageLabel").Text));
             App.Close(form);
-            App.Start(TestServer.DownUrl, s => s.LanguageCode = "en-US").Dispose();
         }
 
         [Fact]

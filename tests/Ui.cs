@@ -44,31 +44,45 @@ namespace Tests
     /// </summary>
     public static class Ui
     {
-        private static readonly Lazy<Form> Host = new Lazy<Form>(() =>
+        private static Form _host;
+        private static Thread _thread;
+
+        /// <summary>
+        /// The form of the UI thread; a new thread is started when the program's exit ended the last.
+        /// </summary>
+        private static Form Host
         {
-            Form host = null;
-            using (var ready = new ManualResetEventSlim())
+            get
             {
-                var thread = new Thread(() =>
+                lock (typeof(Ui))
                 {
-                    Application.ThreadException += (sender, e) => Console.WriteLine("UI thread exception: " + e.Exception);
-                    host = new Form();
-                    _ = host.Handle;
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.Wait();
+                    if (_thread?.IsAlive != true)
+                    {
+                        using (var ready = new ManualResetEventSlim())
+                        {
+                            _thread = new Thread(() =>
+                            {
+                                Application.ThreadException += (sender, e) => Console.WriteLine("UI thread exception: " + e.Exception);
+                                _host = new Form();
+                                _ = _host.Handle;
+                                ready.Set();
+                                Application.Run();
+                            }) { IsBackground = true };
+                            _thread.SetApartmentState(ApartmentState.STA);
+                            _thread.Start();
+                            ready.Wait();
+                        }
+                    }
+                    return _host;
+                }
             }
-            return host;
-        });
+        }
 
         /// <summary>Runs the action on the UI thread and waits for the task it returns.</summary>
         public static T Run<T>(Func<Task<T>> action)
         {
             var done = new TaskCompletionSource<T>();
-            Host.Value.BeginInvoke((Action)(async () =>
+            Host.BeginInvoke((Action)(async () =>
             {
                 try { done.SetResult(await action()); }
                 catch (Exception e) { done.SetException(e); }
@@ -81,12 +95,12 @@ namespace Tests
         public static void Run(Func<Task> action) => Run(async () => { await action(); return true; });
 
         /// <summary>Runs the action on the UI thread; called from it, it runs at once.</summary>
-        public static T Run<T>(Func<T> action) => Host.Value.InvokeRequired ? Run(() => Task.FromResult(action())) : action();
+        public static T Run<T>(Func<T> action) => Host.InvokeRequired ? Run(() => Task.FromResult(action())) : action();
 
         public static void Run(Action action) => Run(() => { action(); return true; });
 
         /// <summary>Starts the action on the UI thread without waiting for it, as for a modal loop.</summary>
-        public static void Post(Action action) => Host.Value.BeginInvoke(action);
+        public static void Post(Action action) => Host.BeginInvoke(action);
 
         /// <summary>Every control under the parent, however deep.</summary>
         public static IEnumerable<Control> Descendants(Control parent) =>

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using NorneDex.Desktop.Controls.Custom;
 using NorneDex.Desktop.Controls.Screens;
@@ -70,6 +71,7 @@ namespace NorneDex.Desktop
             // Only removed: the caller is often the previous screen itself, still running.
             if (previous != null)
                 Controls.Remove(previous);
+            (previous as MissionControlScreen)?.StopAllStreamsAndDisconnectAllClients();
         }
 
         /// <summary>
@@ -93,11 +95,16 @@ namespace NorneDex.Desktop
         public void BlurFocus() => ActiveControl = null;
 
         /// <summary>
-        /// Applies the Settings dialog's changes to the mission control screen: the sites tree and
-        /// the stream titles.
+        /// Applies the Settings dialog's changes: a new language, else the sites tree and the stream
+        /// titles of the mission control screen.
         /// </summary>
         public void SettingsChanged(bool? sitesListSettingsChanged, bool? camerasSettingsChanged)
         {
+            if (Context.UserSettings.LanguageCode != CultureInfo.CurrentUICulture.Name)
+            {
+                ChangeUiLanguage(Context.UserSettings.LanguageCode);
+                return;
+            }
             if (sitesListSettingsChanged == true)
                 MissionControlScreen?.PopulateSitesTree();
             if (camerasSettingsChanged == true)
