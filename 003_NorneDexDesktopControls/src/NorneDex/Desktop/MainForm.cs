@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using NorneDex.Desktop.Controls.Custom;
 using NorneDex.Desktop.Controls.Screens;
 using NorneDex.Desktop.Entities;
+using RC.ApiClient.Entities;
 
 namespace NorneDex.Desktop
 {
@@ -52,8 +54,8 @@ namespace NorneDex.Desktop
             if (state == State.Login)
             {
                 Context.UserInformation = null;
-                Context.Sites = new System.Collections.Generic.List<RC.ApiClient.Entities.SiteWithCamerasEntry>();
-                Context.Environments = new System.Collections.Generic.Dictionary<string, NorneDexEnvironment>();
+                Context.Sites = new List<SiteWithCamerasEntry>();
+                Context.Environments = new Dictionary<string, NorneDexEnvironment>();
                 _titleBar.HideAppButtons();
                 _screen = new LoginScreen();
             }
