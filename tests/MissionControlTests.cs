@@ -161,6 +161,11 @@ namespace Tests
                 Ui.WaitOnTestThread(() => PtzTextBrightness() > still + 0.05);
                 Ui.Run(() => Ui.Raise(up, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                 Ui.WaitOnTestThread(() => PtzTextBrightness() < still + 0.05);
+
+                Ui.Run(() => Press(Slot(form, 0), MouseButtons.Left));
+                ClickNode(form, "Corridor");
+                Ui.WaitFor(() => Slot(form, 0).ConnectionInfo.DeviceName == "Corridor" && Grid(form).StreamsPlaying == 1);
+                Ui.WaitFor(() => !pad.Visible && Grid(form).Ptz == null);
                 App.Close(form);
             }
         }
@@ -232,6 +237,9 @@ namespace Tests
                 Assert.True(Ui.Run(() => Ui.Find<GradientButton>(mcs, "NextView").Visible));
                 Ui.Run(() => Ui.Click(Ui.Find<GradientButton>(mcs, "NextView")));
                 Assert.Same(second, Ui.Run(() => Grid(form).Controls.OfType<StreamControl>().Single()));
+                Ui.Run(() => form.Width -= 40);
+                Assert.Same(second, Ui.Run(() => Grid(form).Controls.OfType<StreamControl>().Single()));
+                Assert.Equal(Ui.Run(() => Grid(form).Size), Ui.Run(() => second.Size));
 
                 ChooseView("btnSplitTo4");
                 var first = Slot(form, 0);

@@ -56,12 +56,14 @@ namespace NorneDex.Desktop.Controls.Custom
                     _ptzControlWrapper = null;
                     return null;
                 }
-                // Rebuilt on every read while the device exposes PTZ; when it doesn't, the
-                // previous wrapper is returned unchanged.
+                // Rebuilt on every read while the device exposes PTZ; a device without PTZ gives
+                // no wrapper.
                 if (_client.GetDevice(_uid).Ptz != null)
                 {
                     _ptzControlWrapper = new PtzControlWrapper(_client.GetDevice(_uid).Ptz, _channelId);
                 }
+                else
+                    _ptzControlWrapper = null;
                 return _ptzControlWrapper;
             }
         }

@@ -84,7 +84,15 @@ namespace NorneDex.Desktop.Controls.Screens
             StreamingSplitView.StreamDragDrop = StreamingSplitView_StreamDragDrop;
             StreamingSplitView.StreamSelected += (sender, e) => UpdatePtz();
             StreamingSplitView.ContextMenuItemClickPostBack += (sender, e) => UpdatePtz();
-            StreamingSplitView.Resize += (sender, e) => StreamingSplitView.DrawSplitView(StreamingSplitView.CurrentView, false);
+            // The one-slot view keeps the stream that paging chose and only fits it to the new size.
+            StreamingSplitView.Resize += (sender, e) =>
+            {
+                var shown = StreamingSplitView.Controls.OfType<StreamControl>().FirstOrDefault();
+                if (StreamingSplitView.CurrentView == SplitView.One && shown != null)
+                    shown.Size = StreamingSplitView.Size;
+                else
+                    StreamingSplitView.DrawSplitView(StreamingSplitView.CurrentView, false);
+            };
             _sitesList.SiteItemClick = SitesList_SiteItemClick;
             _sitesList.EnvironmentClick = SitesList_EnvironmentClick;
             _ptzControls.PtzParameterChange += PtzControls_PtzParameterChange;
