@@ -146,6 +146,11 @@ namespace Tests
 
                 var settings = OpenSettings(form);
                 Ui.WaitFor(() => Ui.Find<Label>(settings, "lblCacheSize2").Text == "0.500 MB");
+                // The content scrolls with the dialog's bar, down to Clear logs.
+                var bar = Ui.Run(() => Ui.Find<ScrollBar>(settings, "vScrollBar"));
+                Ui.Run(() => Ui.Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value = bar.Maximum - bar.LargeChange + 1)));
+                var content = Ui.Run(() => Ui.Find<Panel>(settings, "ContentContainer"));
+                Assert.True(Ui.Run(() => content.ClientRectangle.Contains(content.PointToClient(Ui.Find<Control>(settings, "BtnClearLogs").PointToScreen(Point.Empty)))));
                 Ui.Run(() => Ui.Click(Ui.Find<Control>(settings, "btnClearCache")));
                 Ui.WaitFor(() => Ui.Find<Label>(settings, "lblCacheSize2").Text == "");
                 Assert.False(Directory.Exists(cache));
@@ -178,6 +183,9 @@ namespace Tests
                 Ui.Run(() => Ui.Click(Ui.Find<GradientButton>(settings, "btnCheckForUpdates")));
                 var update = App.Dialog<SoftwareUpdate>(form, "SoftwareUpdate");
                 Assert.Contains("2.0.0", Ui.Run(() => Ui.Find<Label>(update, "lblUpdateMessage").Text));
+                var notes = Ui.Run(() => Ui.Find<Label>(update, "lblUpdateReleaseNotes"));
+                Assert.Contains("Faster live view", Ui.Run(() => notes.Text));
+                Assert.True(Ui.Run(() => notes.Height >= notes.GetPreferredSize(new Size(notes.Width, 0)).Height && notes.Bottom <= notes.Parent.Height));
                 Ui.Run(() => Ui.Click(Ui.Find<GradientButton>(update, "btnUpdate")));
                 Assert.True(Ui.Run(() => Ui.Find<ProgressBar>(update, "pbDownload").Visible));
                 var temp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vendorco", "NorneDexDesktop", "temp");
@@ -228,6 +236,10 @@ namespace Tests
                     Ui.Run(() => Ui.Click(TitleBarItem<PictureBox>(form, "logoutImage")));
                     return App.Dialog<Logout>(form, "Logout");
                 }
+                // At the default window size a click at the centre of each title-bar button finds that button.
+                Control At(Control parent, Point screen) => parent.GetChildAtPoint(parent.PointToClient(screen), GetChildAtPointSkip.Invisible) is Control child ? At(child, screen) : parent;
+                Ui.Run(() => Assert.All(Ui.Find<Panel>(form, "titlePanel").Controls.Cast<Control>().Where(c => c.Name.EndsWith("Container")).SelectMany(c => c.Controls.Cast<Control>()),
+                    button => Assert.Same(button, At(form, button.PointToScreen(new Point(button.Width / 2, button.Height / 2))))));
                 var logout = Confirm();
                 Ui.Run(() => Ui.Click(Ui.Find<GradientButton>(logout, "btnCancel")));
                 Ui.WaitFor(() => App.Closed(logout));

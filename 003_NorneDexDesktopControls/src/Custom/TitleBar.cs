@@ -96,11 +96,11 @@ namespace NorneDex.Desktop.Controls.Custom
                 SetWindowStateIcon();
 
             // Re-docking the same controls to the opposite sides mirrors the bar. Their relative
-            // order still comes from the order they were added to titlePanel.
+            // order still comes from the order they were added to titlePanel; the tabs fill the
+            // room left between the title and the buttons on either side.
             if (Context.Rtl)
             {
                 PanelApplicationTitle.Dock = DockStyle.Right;
-                Tabs.Dock = DockStyle.Right;
                 logoutButtonContainer.Dock = DockStyle.Left;
                 saveEnvironmentButtonContainer.Dock = DockStyle.Left;
                 settingsButtonContainer.Dock = DockStyle.Left;
@@ -534,7 +534,7 @@ namespace NorneDex.Desktop.Controls.Custom
             // 
             this.Tabs.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(41)))), ((int)(((byte)(51)))));
             this.Tabs.BeforeTabChange = null;
-            this.Tabs.Dock = System.Windows.Forms.DockStyle.Left;
+            this.Tabs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Tabs.Location = new System.Drawing.Point(285, 0);
             this.Tabs.Name = "Tabs";
             this.Tabs.Size = new System.Drawing.Size(419, 60);

@@ -88,7 +88,8 @@ namespace NorneDex.Desktop.Controls.Dialogs
             };
             // The bar copies the container's native scroll range so that one bar unit equals one
             // container unit. This runs in Load, after the designer layout has given the container
-            // its size.
+            // its size; the container is laid out first so that its range covers its content.
+            ContentContainer.PerformLayout();
             vScrollBar.Minimum = ContentContainer.VerticalScroll.Minimum;
             vScrollBar.Maximum = ContentContainer.VerticalScroll.Maximum;
             vScrollBar.LargeChange = ContentContainer.VerticalScroll.LargeChange;

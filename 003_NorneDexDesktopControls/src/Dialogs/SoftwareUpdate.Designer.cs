@@ -57,9 +57,11 @@ namespace NorneDex.Desktop.Controls.Dialogs
             // 
             // lblUpdateReleaseNotes
             // 
+            this.lblUpdateReleaseNotes.AutoSize = true;
             this.lblUpdateReleaseNotes.Font = new System.Drawing.Font("Lato", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblUpdateReleaseNotes.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(144)))), ((int)(((byte)(148)))));
             this.lblUpdateReleaseNotes.Location = new System.Drawing.Point(15, 11);
+            this.lblUpdateReleaseNotes.MaximumSize = new System.Drawing.Size(436, 0);
             this.lblUpdateReleaseNotes.Name = "lblUpdateReleaseNotes";
             this.lblUpdateReleaseNotes.Size = new System.Drawing.Size(436, 18);
             this.lblUpdateReleaseNotes.TabIndex = 15;
