@@ -99,8 +99,13 @@ namespace Tests
                 Ui.WaitFor(() => Ui.Find<Label>(dialog, "LabelError").Text == Strings.Controls_Dialogs_ForgotPassword_InvalidEmailError);
                 Submit("nobody@example.com");
                 Ui.WaitFor(() => Ui.Find<Label>(dialog, "LabelError").Text == Strings.Controls_Dialogs_ForgotPassword_GeneralError);
-                Submit(Email);
+                Ui.Run(() =>
+                {
+                    Submit(Email);
+                    Ui.Click(Ui.Find<GradientButton>(dialog, "BtnForgotPasswordSubmit"));
+                });
                 var success = App.Dialog<Error>(form, "Error");
+                Assert.Empty(Ui.Run(() => dialog.Controls.OfType<CircularProgressBar>().ToList()));
                 Assert.Equal(Strings.Controls_Dialogs_ForgotPassword_Success_Title, success.DialogBase.Title);
                 Ui.Click(Ui.Find<GradientButton>(success, "btnOK"));
                 Ui.WaitFor(() => dialog.DialogBase.DialogResult == DialogResult.OK);
@@ -133,6 +138,10 @@ namespace Tests
             var password = Ui.Run(() => Ui.Find<RoundTextbox>(screen, "txtPassword"));
             var inner = Ui.Run(() => password.Controls.Find("txtText", true).OfType<TextBox>().Single());
             var eye = Ui.Run(() => Ui.Find<Label>(screen, "lblShowPassword"));
+            Assert.Equal("", Ui.Run(() => password.Text));
+            Ui.Run(() => password.Text = "typed");
+            Assert.NotEqual('\0', Ui.Run(() => inner.PasswordChar));
+            Assert.Equal(Ui.Run(() => password.ForeColor), Ui.Run(() => inner.ForeColor));
             Ui.Run(() =>
             {
                 Ui.Raise(inner, "OnGotFocus", EventArgs.Empty);

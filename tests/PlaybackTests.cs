@@ -5,6 +5,7 @@ using NorneDex.Desktop.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Tests.MissionControlTests;
@@ -66,6 +67,18 @@ namespace Tests
                 var previous = DateTime.Today.AddMonths(-1);
                 Ui.Run(() => Ui.Click(Ui.Find<PictureBox>(dates, "btnPrev")));
                 Ui.WaitFor(() => Ui.Field<HashSet<string>>(dates, "_markedDates").SetEquals(Marked(dates, previous.Year, previous.Month)));
+
+                // A second subscriber runs at once on the UI thread, and a step back over the new
+                // year counts as a step back.
+                var changes = new List<Tuple<int, int>>();
+                var uiThread = Ui.Run(() => Thread.CurrentThread.ManagedThreadId);
+                Ui.Run(() =>
+                {
+                    dates.MonthChanged += (sender, e) => changes.Add(Tuple.Create(((MonthChangedEventArgs)e).Change, Thread.CurrentThread.ManagedThreadId));
+                    dates.SelectedDate = new DateTime(previous.Year, 1, 10);
+                    Ui.Click(Ui.Find<PictureBox>(dates, "btnPrev"));
+                });
+                Assert.Equal(Tuple.Create(-1, uiThread), changes.Single());
                 App.Close(form);
             }
         }
@@ -80,9 +93,24 @@ namespace Tests
                 var timeline = Ui.Run(() => form.MissionControlScreen.TimeLine);
                 var day = RecordedDays[0];
                 ShowMonth(dates, day);
+                var selectedOn = new List<int>();
+                Ui.Run(() => dates.DateSelected += (sender, e) => selectedOn.Add(Thread.CurrentThread.ManagedThreadId));
                 ClickDay(dates, day);
+                Assert.Equal(Ui.Run(() => Thread.CurrentThread.ManagedThreadId), selectedOn.Single());
                 Ui.WaitFor(() => Ui.Field<List<DateTime[]>>(timeline, "_markedTimes").Count == 2);
                 Assert.Equal(new[] { day.AddHours(13.25), day.AddHours(14) }, Ui.Run(() => Ui.Field<List<DateTime[]>>(timeline, "_markedTimes")[1]));
+
+                // Releasing a scroll arrow while a step waits for the UI thread stops the scroll.
+                var display = Ui.Run(() => Ui.Field<Panel>(timeline, "TimelineDisplay"));
+                var scrollLeft = Ui.Run(() => Ui.Field<Panel>(timeline, "ScrollLeftPanel"));
+                var before = Ui.Run(() => display.Left);
+                Ui.Run(() =>
+                {
+                    Ui.Raise(scrollLeft, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                    Thread.Sleep(300);
+                    Ui.Raise(scrollLeft, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                });
+                Ui.WaitFor(() => display.Left < before);
 
                 ClickDay(dates, day.AddDays(-1));
                 Assert.Equal(Strings.Controls_Screens_MissionControlScreen_NoRecordingsDialog_Title, App.Dialog<Error>(form, "Error").DialogBase.Title);

@@ -67,9 +67,8 @@ namespace RC.ApiClient
             //If a refresh token exists, we should use it instead of asking the user to login
             if (!string.IsNullOrEmpty(_refreshToken))
             {
-                // Sent unauthenticated. The refresh token goes in the query string as-is, without
-                // URL encoding.
-                response = await client.PostAsync<AuthResponse>("/auth/tokenrefresh?refreshToken=" + _refreshToken, null, false);
+                // Sent unauthenticated. The refresh token goes in the query string URL-encoded.
+                response = await client.PostAsync<AuthResponse>("/auth/tokenrefresh?refreshToken=" + Uri.EscapeDataString(_refreshToken), null, false);
             }
             else
                 response = await client.PostAsync<AuthResponse>("/auth/login", new // If we have no refresh token, login with the user credentials

@@ -85,11 +85,13 @@ namespace NorneDex.Desktop.Controls.Common
 
         public override string Text
         {
-            get => txtText.Text;
+            get => _showingHint ? string.Empty : txtText.Text;
             set
             {
-                txtText.Text = value;
                 _showingHint = false;
+                txtText.ForeColor = ForeColor;
+                txtText.Text = value;
+                Password = _password;
             }
         }
 
@@ -175,9 +177,12 @@ namespace NorneDex.Desktop.Controls.Common
         {
             txtText.AutoSize = false;
 
-            _showingHint = true;
-            txtText.Text = HintText;
-            txtText.ForeColor = HintTextColor;
+            if (string.IsNullOrEmpty(txtText.Text))
+            {
+                _showingHint = true;
+                txtText.Text = HintText;
+                txtText.ForeColor = HintTextColor;
+            }
 
             if (Image != null)
             {

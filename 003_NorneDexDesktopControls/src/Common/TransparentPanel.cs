@@ -19,6 +19,7 @@ namespace NorneDex.Desktop.Controls.Common
                     throw new ArgumentException("Value must be between 0 and 100");
                 }
                 opacity = value;
+                Invalidate();
             }
         }
         private int opacity = 50; // 0 = fully transparent, 100 = fully opaque
@@ -27,7 +28,6 @@ namespace NorneDex.Desktop.Controls.Common
         {
             // Enable transparency
             SetStyle(ControlStyles.UserPaint |
-                    ControlStyles.Opaque |
                     ControlStyles.ResizeRedraw |
                     ControlStyles.SupportsTransparentBackColor |
                     ControlStyles.AllPaintingInWmPaint,
@@ -60,7 +60,6 @@ namespace NorneDex.Desktop.Controls.Common
             {
                 e.Graphics.FillRectangle(brush, ClientRectangle);
             }
-            base.OnPaint(e);
         }
     }
 }

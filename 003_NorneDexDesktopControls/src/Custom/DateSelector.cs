@@ -110,9 +110,13 @@ namespace NorneDex.Desktop.Controls.Custom
             }
             set
             {
-                // This compares month numbers only. It gives -1 when the new number is lower and
-                // +1 otherwise, including when the value is unchanged.
+                // This compares month numbers. It gives -1 when the new number is lower and +1
+                // otherwise, including when the value is unchanged. A step between December and
+                // January crosses a year, which the arrows have already changed, so it counts the
+                // other way round.
                 var change = value < _currentMonth ? -1 : 1;
+                if (Math.Abs(value - _currentMonth) == 11)
+                    change = -change;
                 this._currentMonth = value;
                 UpdateTitle();
                 this.Invalidate();
@@ -124,10 +128,8 @@ namespace NorneDex.Desktop.Controls.Custom
                     FirstDayOfMonth = new DateTime(this._currentYear, this._currentMonth, 1),
                     Change = change
                 };
-                // Delegate BeginInvoke runs the handler on a thread-pool thread, so handlers must
-                // marshal back to the UI thread before touching controls. On .NET Framework it
-                // also accepts only a single subscriber.
-                this._monthChanged?.BeginInvoke(this, args, null, null);
+                // Handlers run on the calling thread, the UI thread for the arrows.
+                this._monthChanged?.Invoke(this, args);
             }
         }
         public int CurrentYear
@@ -385,13 +387,14 @@ namespace NorneDex.Desktop.Controls.Custom
             {
 
                 var rect = new Rectangle(x, y, 30, 30);
-                StringFormat format = new StringFormat()
+                using (StringFormat format = new StringFormat()
                 {
                     LineAlignment = StringAlignment.Center,
                     Alignment = StringAlignment.Center
-                };
-
-                g.DrawString(text, font, solidBrush, rect, format);
+                })
+                {
+                    g.DrawString(text, font, solidBrush, rect, format);
+                }
             }
         }
         #endregion
@@ -442,8 +445,8 @@ namespace NorneDex.Desktop.Controls.Custom
                     SelectedDate = _selectedDate.Value
                 };
 
-                // This has the same thread-pool and single-subscriber rules as MonthChanged.
-                _dateSelected?.BeginInvoke(this, dateSelectorArgs, null, null);
+                // Handlers run on the UI thread, as for MonthChanged.
+                _dateSelected?.Invoke(this, dateSelectorArgs);
 
                 Invalidate();
             }
@@ -528,7 +531,7 @@ namespace NorneDex.Desktop.Controls.Custom
     {
         public DateTime FirstDayOfMonth { get; set; }
         /// <summary>
-        /// The value is -1 or +1, as decided by month-number comparison in CurrentMonth.
+        /// The value is -1 for a step back and +1 otherwise, as decided in CurrentMonth.
         /// </summary>
         public int Change { get; set; }
     }

@@ -495,7 +495,8 @@ namespace NorneDex.Desktop.Controls.Custom
 
             _lastSearch = DateTime.Now;
 
-            PopulateSitesTree(txtSearchCamera.Text);
+            // The device filter in force, such as one from ApplyFilter, stays.
+            PopulateSitesTree(txtSearchCamera.Text, _currentDeviceFilter);
         }
 
         private SiteItemEventArgs GetDeviceArguments(TreeNode deviceNode)

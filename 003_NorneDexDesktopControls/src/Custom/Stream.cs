@@ -103,8 +103,7 @@ namespace NorneDex.Desktop.Controls.Custom
 
             _uid = streamConnectionInfo.Uid;
             // Without a shared client a private one is created and connected here, and StopStream
-            // disposes it; a supplied client is never disposed by this control unless its device
-            // is missing.
+            // disposes it; a supplied client is never disposed by this control.
             if (client == null)
             {
                 _localClient = true;
@@ -137,6 +136,10 @@ namespace NorneDex.Desktop.Controls.Custom
                     await device.ConnectAsync(streamConnectionInfo.Token, 19);
                 }
 
+                // The channel is remembered for live streams and playback alike; stop, sound,
+                // talk, capture and recording use it.
+                _channelId = streamConnectionInfo.ChannelId;
+
                 // A start time selects playback; endTime must then have a value, since it is read
                 // unconditionally.
                 if (startTime.HasValue)
@@ -156,9 +159,6 @@ namespace NorneDex.Desktop.Controls.Custom
                         Logger.Error($"Failed to start stream for device with uid {streamConnectionInfo.Uid}.");
                         return new Tuple<bool, string>(false, Strings.Controls_Custom_Stream_FailedToStartStream);
                     }
-                    // The channel is remembered only for live streams; in playback it keeps its
-                    // previous value and sound and recording use that.
-                    _channelId = streamConnectionInfo.ChannelId;
                 }
 
                 _stopwatch.Stop();
@@ -232,9 +232,8 @@ namespace NorneDex.Desktop.Controls.Custom
 
                 }
 
-                // A missing device also disposes the shared client, not just a locally created
-                // one.
-                if (_localClient || device == null)
+                // Only a locally created client is disposed; a shared one serves other controls.
+                if (_localClient)
                 {
                     if (_client != null)
                     {

@@ -216,7 +216,9 @@ namespace NorneDex.Desktop.Controls.Custom
 
                 // This one-shot timer (AutoReset false) fires once, after 1000 ms, on a
                 // thread-pool thread, and disposes itself. The delay gives the feed time to
-                // produce frames before the cached preview is captured.
+                // produce frames before the cached preview is captured. The preview is then
+                // cleared on the UI thread, whose context is taken here.
+                var uiContext = System.Threading.SynchronizationContext.Current;
                 var timer = new Timer {Interval = 1000, AutoReset = false};
 
                 timer.Elapsed += async (sender, e) =>
@@ -225,7 +227,7 @@ namespace NorneDex.Desktop.Controls.Custom
                     // StopStream ran in between, uid is null.
                     await CaptureStreamBluryCache(_stream, ConnectionInfo?.Uid);
                     ((Timer) sender).Dispose();
-                    _stream.ImageLocation = null;
+                    uiContext.Post(state => _stream.ImageLocation = null, null);
                 };
                 timer.Start();
 
@@ -241,7 +243,7 @@ namespace NorneDex.Desktop.Controls.Custom
                 _stream.ImageLocation = null;
                 _stream.ShowMessage("Failed to start stream");
                 Logger.Error(ex,
-                    $"Failed to start {(startTime == null ? "stream" : "playback")} from device with uid {ConnectionInfo.Uid}");
+                    $"Failed to start {(startTime == null ? "stream" : "playback")} from device with uid {ConnectionInfo?.Uid}");
                 return false;
             }
         }

@@ -1307,6 +1307,11 @@ namespace NorneDex.Desktop.Controls.Custom
             {
                 components.Dispose();
             }
+            // Slots that the current layout doesn't show are no children, so they are disposed here.
+            if (disposing)
+            {
+                _streams.ForEach(s => s.Dispose());
+            }
             base.Dispose(disposing);
         }
 

@@ -200,13 +200,15 @@ namespace NorneDex.Desktop.Controls.Custom
 							// Each label box is one tick wide and centred on its hour tick.
 							int num2 = index * this._hourWidth + 26 - this._tickWidth / 2;
 							Rectangle layoutRectangle = new Rectangle(num2, 24, this._tickWidth, 15);
-							StringFormat format = new StringFormat()
+							using (StringFormat format = new StringFormat()
 							{
 								LineAlignment = StringAlignment.Near,
 								Alignment = StringAlignment.Center
-							};
-							string text = (index < 10 ? "0" : string.Empty) + index.ToString() + ":00";
-							graphics.DrawString(text, font, (Brush)solidBrush, (RectangleF)layoutRectangle, format);
+							})
+							{
+								string text = (index < 10 ? "0" : string.Empty) + index.ToString() + ":00";
+								graphics.DrawString(text, font, (Brush)solidBrush, (RectangleF)layoutRectangle, format);
+							}
 						}
 					}
 				}
@@ -413,8 +415,8 @@ namespace NorneDex.Desktop.Controls.Custom
 				else
 				{
 					this.TimeIndicator.Left = mouseEventArgs.X - this.TimeIndicator.Width / 2;
-					if (this.TimeIndicator.Left < 26)
-						this.TimeIndicator.Left = 26;
+					if (this.TimeIndicator.Left < 26 - this.TimeIndicator.Width / 2)
+						this.TimeIndicator.Left = 26 - this.TimeIndicator.Width / 2;
 					this.TrackerPositionChange?.Invoke((object)this, (EventArgs)new TrackerPositionChangeEventArgs()
 					{
 						Time = this.GetIndicationPosition()
@@ -426,13 +428,14 @@ namespace NorneDex.Desktop.Controls.Custom
 		private void ScrollTimeline(int direction)
 		{
 			this._scrolling = true;
-			// The loop runs on a worker thread and scrolls one step per pass on the UI thread
-			// until StopTimelineScroll clears _scrolling.
+			// The loop runs on a worker thread and posts one step per pass to the UI thread
+			// until StopTimelineScroll clears _scrolling. It doesn't wait for the step, so the
+			// UI thread can join it.
 			this.countThread = new Thread((ThreadStart)(() =>
 			{
 				while (this._scrolling)
 				{
-					this.Invoke((Delegate)(MethodInvoker)(() =>
+					this.BeginInvoke((Delegate)(MethodInvoker)(() =>
 					{
 						if (direction == 1)
 							this.ScrollTimelineRight();

@@ -151,7 +151,10 @@ namespace NorneDex.Desktop.Controls.Custom
             if (!string.IsNullOrWhiteSpace(Context.UserInformation?.ProfilePhotoUri))
             {
                 Logger.Debug("User has a profile image, trying to load it");
-                var webClient = new WebClient();
+                // A photo that can't be downloaded or read leaves the default picture.
+                try
+                {
+                using (var webClient = new WebClient())
                 using (var stream = await webClient.OpenReadTaskAsync(Context.UserInformation.ProfilePhotoUri))
                 {
                     if (stream != null)
@@ -184,6 +187,7 @@ namespace NorneDex.Desktop.Controls.Custom
                             // scale to width
                             resizedPhoto = new Bitmap(photo, 30, (int)(30 / ratio));
                         }
+                        photo.Dispose();
 
                         // convert to round
                         var path = new GraphicsPath();
@@ -193,6 +197,11 @@ namespace NorneDex.Desktop.Controls.Custom
                         profileImage.Image = resizedPhoto;
                         Logger.Debug("Profile image loaded");
                     }
+                }
+                }
+                catch (Exception e)
+                {
+                    Logger.Error(e, "Failed to load the profile image");
                 }
             }
             else

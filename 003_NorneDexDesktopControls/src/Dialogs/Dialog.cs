@@ -136,9 +136,9 @@ namespace NorneDex.Desktop.Controls.Dialogs
                     result = DialogResult.Cancel;
                 }
 
-                // A TaskCompletionSource can be completed only once, so a second modal Hide would
-                // throw.
-                this._tcs.SetResult(result);
+                // A TaskCompletionSource can be completed only once, so a second modal Hide, such
+                // as the content setting a result after the close icon, keeps the first result.
+                this._tcs.TrySetResult(result);
             }
 
             this._parentControl.Controls.Remove(this._container);
@@ -150,6 +150,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
             this._parentControl.DrawToBitmap(screenshot, new Rectangle(0, 0, screenshot.Width, screenshot.Height));
 
             GaussianBlur blur = new GaussianBlur(screenshot);
+            screenshot.Dispose();
             var result = blur.Process(5);
 
             this.bluredImage.Image = result;

@@ -62,10 +62,13 @@ namespace NorneDex.Desktop.Controls.Dialogs
 
         private async void BtnAction_Click(object sender, EventArgs e)
         {
-            await this.Action.Invoke();
+            if (this.Action != null)
+            {
+                await this.Action.Invoke();
+            }
 
-            // Yes is set only after the action's task completes, so the caller can tell it apart
-            // from OK.
+            // Yes is set only after the action's task completes, if there is one, so the caller
+            // can tell it apart from OK.
             this.DialogBase.DialogResult = System.Windows.Forms.DialogResult.Yes;
         }
 

@@ -49,6 +49,11 @@ namespace NorneDex.Desktop.Controls.Dialogs
 
         private async Task ForgotPasswordSubmit()
         {
+            // A submit while a request is pending, shown by its spinner, is ignored.
+            if (_circularProgress != null)
+            {
+                return;
+            }
             var email = TextForgotPasswordEmail.Text.Trim();
             // A badly formed address shows an inline error and sends no request. Editing the text
             // hides the error again.

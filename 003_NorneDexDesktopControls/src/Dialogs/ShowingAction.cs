@@ -75,6 +75,9 @@ namespace NorneDex.Desktop.Controls.Dialogs
 		public void HideProgress()
 		{
 			PanelActionProgress.Controls.Remove(_circularProgress);
+			// The fonts were made for this progress ring in ShowProgress.
+			_circularProgress.Font.Dispose();
+			_circularProgress.SecondaryFont.Dispose();
 			_circularProgress.Dispose();
 			_circularProgress = null;
 		}

@@ -117,6 +117,10 @@ namespace NorneDex.Desktop.Controls.Dialogs
 		/// </summary>
 		private void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+			// Without a length from the server there is no percentage to show.
+			if (e.TotalBytesToReceive <= 0)
+				return;
+
 			BeginInvoke((MethodInvoker)delegate
 			{
 				double bytesIn = double.Parse(e.BytesReceived.ToString());
@@ -132,8 +136,8 @@ namespace NorneDex.Desktop.Controls.Dialogs
 		private async void BtnCancel_Click(object sender, EventArgs e)
 		{
 			Logger.Info("Update cancled by user");
-			await Context.Analytics.TrackEvent("Buttons", "Click", "Cancle Update", null, Context.UserSettings.Fingerprint, Context.UserInformation?.UserId.ToString());
 			_cancledByUser = true;
+			await Context.Analytics.TrackEvent("Buttons", "Click", "Cancle Update", null, Context.UserSettings.Fingerprint, Context.UserInformation?.UserId.ToString());
 			_webClient.CancelAsync();
 			((Dialog)Parent).Hide();
 		}
