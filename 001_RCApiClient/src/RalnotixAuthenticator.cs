@@ -52,16 +52,16 @@ namespace RC.ApiClient
             // API calls.
             var client = new RestClient(_issuer);
 
-            var s = "32-bit";
+            var bitness = "32-bit";
             // IntPtr.Size is 8 only in a 64-bit process. This reports the bitness of the process,
             // not of the OS.
             if (IntPtr.Size == 8)
-                s = "64-bit";
+                bitness = "64-bit";
 
             client.AddHeader("X-RC-DevFingerprint", _fingerprint);
             client.AddHeader("X-RC-DevName", Environment.MachineName);
-            client.AddHeader("X-RC-DevPlatform", $"Windows {s}");
-            client.AddHeader("X-RC-DevApp", $"NorneDex Desktop");
+            client.AddHeader("X-RC-DevPlatform", $"Windows {bitness}");
+            client.AddHeader("X-RC-DevApp", "NorneDex Desktop");
 
             IRestResponse<AuthResponse> response = null;
             //If a refresh token exists, we should use it instead of asking the user to login

@@ -23,7 +23,10 @@ namespace RC.ApiClient
         /// Service that queries whether there is a new version for the product we manage update for,
         /// and returns the most updated version for the current device
         /// </summary>
-        /// <param name="productName">The name of the product/software</param> /// <param name="deviceType">Type of device</param> /// <param name="currentVersionName">The current version of this version/software that runs now</param> /// <returns>NULL is case of error, else response that symbols if there is a new critical/optional version and more info about the updated version</returns>
+        /// <param name="productName">The name of the product/software</param>
+        /// <param name="deviceType">Type of device</param>
+        /// <param name="currentVersionName">The current version of this version/software that runs now</param>
+        /// <returns>NULL is case of error, else response that symbols if there is a new critical/optional version and more info about the updated version</returns>
         public async Task<VersionUpdateResponse> CheckForUpdates(string productName, string deviceType, string currentVersionName)
         {
             try
@@ -46,8 +49,7 @@ namespace RC.ApiClient
                 // This is an exact string match with the current version. If the server returns no
                 // version, LatestVersion stays at its default of true, meaning "no update".
                 if (response.Data != null && response.Data.VersionName != null)
-                    result.LatestVersion = response.Data.VersionName == currentVersionName;               
-               
+                    result.LatestVersion = response.Data.VersionName == currentVersionName;
 
                 return result;
             }

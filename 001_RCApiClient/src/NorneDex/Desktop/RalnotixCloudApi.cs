@@ -63,7 +63,8 @@ namespace NorneDex.Desktop
         /// <summary>
         /// Login using username & password
         /// </summary>
-        /// <param name="username">The user Email</param> /// <param name="password">The user password</param>
+        /// <param name="username">The user Email</param>
+        /// <param name="password">The user password</param>
         /// <returns>null if failed to login</returns>
         public async Task<AuthResponse> Login(string username, string password, string fingerprint = "")
         {
@@ -140,7 +141,8 @@ namespace NorneDex.Desktop
         /// Get connection to an IPC/DVR P2P session
         /// </summary>
         /// <param name="siteId"></param>
-        /// <param name="deviceId"></param> /// <param name="siteSessionToken"></param>
+        /// <param name="deviceId"></param>
+        /// <param name="siteSessionToken"></param>
         /// <returns></returns>
         public async Task<P2PAuthResponse> GetIpcP2PSession(int siteId, int deviceId, string siteSessionToken)
         {
@@ -161,7 +163,7 @@ namespace NorneDex.Desktop
         /// </summary>
         /// <param name="siteId"></param>
         /// <param name="deviceId"></param>
-        ///  <param name="siteSessionToken"></param>
+        /// <param name="siteSessionToken"></param>
         /// <returns></returns>
         public async Task<P2PAuthResponse> GetNvrP2PSession(int siteId, int deviceId, string siteSessionToken)
         {
@@ -188,7 +190,7 @@ namespace NorneDex.Desktop
                 // This call throws WebApiException on any non-2xx HTTP status, and the catch below
                 // turns that into InternalError. The branches that follow only look at the status
                 // carried in the response body.
-                var res = await ExecuteWebApiRequestWithDetails<object>(System.Net.Http.HttpMethod.Put, "ic/user/PasswordReset", new PasswordResetViewModel
+                var res = await ExecuteWebApiRequestWithDetails<object>(HttpMethod.Put, "ic/user/PasswordReset", new PasswordResetViewModel
                 {
                     Email = email,
                     LangId = langId,
@@ -265,14 +267,14 @@ namespace NorneDex.Desktop
         private async Task<ApiErrorDetailedResponse<T>> ExecuteWebApiRequestWithDetails<T>(HttpMethod methodType, string method, object methodParams = null, bool logNotOkResponse = true)
         {
             // Encode body as JSON string
-            var body = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(methodParams), Encoding.UTF8, "application/json");
+            var body = new StringContent(JsonConvert.SerializeObject(methodParams), Encoding.UTF8, "application/json");
 
             // Make the client request
             var request = new RestRequest(method, methodType);
             request.SetContent(body);
             // ResponseHeadersRead returns as soon as the headers arrive, so the body is read
             // separately below.
-            var response = await _restClient.ExecuteAsync<HttpCompletionOption>(request, System.Net.Http.HttpCompletionOption.ResponseHeadersRead);
+            var response = await _restClient.ExecuteAsync<HttpCompletionOption>(request, HttpCompletionOption.ResponseHeadersRead);
 
             // Throw on unsuccessful status
             if (response.StatusCode < HttpStatusCode.OK || response.StatusCode > (HttpStatusCode)299)
@@ -280,15 +282,13 @@ namespace NorneDex.Desktop
                 string msg = $"WebApi call to {methodType} {method} failed: " +
                     $"StatusCode={response.StatusCode} {response.OriginalHttpResponseMessage.ReasonPhrase}";
 
-                var ex = new WebApiException(msg)
+                throw new WebApiException(msg)
                 {
                     StatusCode = response.StatusCode,
                     Headers = response.OriginalHttpResponseMessage.Headers
-    .Select(x => new KeyValuePair<string, string>(x.Key, x.Value.FirstOrDefault())).ToList(),
+                        .Select(x => new KeyValuePair<string, string>(x.Key, x.Value.FirstOrDefault())).ToList(),
                     Content = await response.OriginalHttpResponseMessage.Content.ReadAsStringAsync()
                 };
-
-                throw ex;
             }
 
             try
