@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace Ralnotix.P2P.Standard.NetSDK
 {
@@ -20,7 +21,7 @@ namespace Ralnotix.P2P.Standard.NetSDK
         /// <summary>
         /// Marshalled inline as a 1024-byte block, so size the array to match.
         /// </summary>
-        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 1024)]
-        public Byte[] bReserved;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 1024)]
+        public byte[] bReserved;
     }
 }
