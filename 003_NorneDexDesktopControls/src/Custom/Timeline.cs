@@ -11,8 +11,8 @@ namespace NorneDex.Desktop.Controls.Custom
 {
 	/// <summary>
 	/// Horizontal 24-hour timeline drawn on TimelineDisplay, which is wider than its container and
-	/// scrolled by setting a negative Left. Every x position includes a 26 px margin on each side,
-	/// the literal 26 used throughout.
+	/// scrolled by setting a negative Left. Every x position includes a margin of LeftRightMargin
+	/// (26 px) on each side.
 	/// </summary>
 	public class Timeline : UserControl
 	{
@@ -30,7 +30,7 @@ namespace NorneDex.Desktop.Controls.Custom
 		private int _minuteWidth;
 		private const int LeftRightMargin = 26;
 
-		private Thread countThread;
+		private Thread _scrollThread;
 		private IContainer components;
 		private Panel TimelineContainer;
 		private Panel TimelineDisplay;
@@ -68,17 +68,13 @@ namespace NorneDex.Desktop.Controls.Custom
 				this._markedTimes.Add(time);
 			// Moves the indicator to the time of day where the first range starts, or to 00:00
 			// when the list is empty.
-			this.ResetTimelineIndicator(times.Count <= 0 ? new TimeSpan?() : times.FirstOrDefault<DateTime[]>()?.First<DateTime>().TimeOfDay);
+			this.ResetTimelineIndicator(times.Count <= 0 ? null : times.FirstOrDefault()?.First().TimeOfDay);
 			this.TimelineDisplay.Invalidate();
 		}
 
 		public void MarkTimes(DateTime startTime, DateTime endTime)
 		{
-			this._markedTimes.Add(new DateTime[2]
-			{
-		startTime,
-		endTime
-			});
+			this._markedTimes.Add(new[] { startTime, endTime });
 			this.TimelineDisplay.Invalidate();
 		}
 
@@ -91,11 +87,10 @@ namespace NorneDex.Desktop.Controls.Custom
 
 		public void ResetTimelineIndicator(TimeSpan? time = null)
 		{
-			TimeSpan? nullable = time;
-			TimeSpan timeSpan = nullable ?? new TimeSpan(0, 0, 0);
+			TimeSpan timeSpan = time ?? TimeSpan.Zero;
 			// Invoke runs the move on the UI thread and blocks until it is done, so callers may be
 			// on any thread. The window handle must already exist.
-			this.Invoke((Delegate)(MethodInvoker)(() =>
+			this.Invoke((MethodInvoker)(() =>
 			{
 				this.SetIndicatorPosition(timeSpan);
 				this.ShiftToCenterTimeIndicator(timeSpan);
@@ -119,31 +114,27 @@ namespace NorneDex.Desktop.Controls.Custom
 		/// <summary>
 		/// Takes the indicator's centre minus the margin. The result is in whole minutes.
 		/// </summary>
-		public TimeSpan GetIndicationPosition() => this.GetTimeSpanFromPoint(this.TimeIndicator.Left + this.TimeIndicator.Width / 2 - 26);
+		public TimeSpan GetIndicationPosition() => this.GetTimeSpanFromPoint(this.TimeIndicator.Left + this.TimeIndicator.Width / 2 - LeftRightMargin);
 
 		public void ShiftToCenterTimeIndicator(TimeSpan time)
 		{
-			int pointFromTimespan = this.GetPointFromTimespan(time);
-			int num1 = this.TimeIndicator.Width / 2;
+			int indicatorX = this.GetPointFromTimespan(time);
+			int halfIndicatorWidth = this.TimeIndicator.Width / 2;
 			// Picks the offset that puts the indicator in the middle, then clamps it so neither
 			// end of the display leaves a gap.
-			int num2 = 0 - (pointFromTimespan - num1 - this.TimelineContainer.Width / 2);
-			if (num2 > 0)
-				num2 = 0;
-			else if (num2 < -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width)
-				num2 = -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width;
-			this.TimelineDisplay.Left = num2;
+			int left = -(indicatorX - halfIndicatorWidth - this.TimelineContainer.Width / 2);
+			if (left > 0)
+				left = 0;
+			else if (left < -this.TimelineDisplay.Width + this.TimelineContainer.Width)
+				left = -this.TimelineDisplay.Width + this.TimelineContainer.Width;
+			this.TimelineDisplay.Left = left;
 			this.Invalidate();
 		}
 
 		/// <summary>
 		/// Returns start and end, or null when there is no selection.
 		/// </summary>
-		public TimeSpan[] GetSelectedTime() => this._selectedEndTime == TimeSpan.Zero ? null : new TimeSpan[2]
-		{
-	  this._selectedStartTime,
-	  this._selectedEndTime
-		};
+		public TimeSpan[] GetSelectedTime() => this._selectedEndTime == TimeSpan.Zero ? null : new[] { this._selectedStartTime, this._selectedEndTime };
 
 		/// <summary>
 		/// x is measured from the left margin. For example, zoomed out (3 px per minute), x = 543
@@ -151,17 +142,17 @@ namespace NorneDex.Desktop.Controls.Custom
 		/// </summary>
 		private TimeSpan GetTimeSpanFromPoint(int x)
 		{
-			int num1 = x / this._minuteWidth;
-			int num2 = num1 / 60;
-			int minutes = num1 - num2 * 60;
-			return new TimeSpan(num2, minutes, 0);
+			int totalMinutes = x / this._minuteWidth;
+			int hours = totalMinutes / 60;
+			int minutes = totalMinutes - hours * 60;
+			return new TimeSpan(hours, minutes, 0);
 		}
 
 		/// <summary>
 		/// Any positive Days adds exactly 24 hours, so only the next day's morning can be placed.
 		/// Zoomed out, 02:30 maps to 26 + 2*180 + 30*3 = 476.
 		/// </summary>
-		private int GetPointFromTimespan(TimeSpan time) => 26 + ((time.Days <= 0 ? 0 : 24) + time.Hours) * this._hourWidth + time.Minutes * this._minuteWidth;
+		private int GetPointFromTimespan(TimeSpan time) => LeftRightMargin + ((time.Days <= 0 ? 0 : 24) + time.Hours) * this._hourWidth + time.Minutes * this._minuteWidth;
 
 		private void Timeline_Load(object sender, EventArgs e)
 		{
@@ -172,7 +163,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.TimelineDisplay.Paint += new PaintEventHandler(this.TimelineDisplay_Paint);
 			this.TimelineContainer.MouseWheel += new MouseEventHandler(this.TimelineContainerOnMouseWheel);
 			this.TimelineDisplay.Height = this.TimesContainer.Height - 2;
-			this.TimeIndicator.Left = 26 - this.TimeIndicator.Width / 2;
+			this.TimeIndicator.Left = LeftRightMargin - this.TimeIndicator.Width / 2;
 		}
 
 		private void TimelineDisplay_Paint(object sender, PaintEventArgs e)
@@ -185,11 +176,11 @@ namespace NorneDex.Desktop.Controls.Custom
 				graphics.DrawLine(pen, 0, 13, this.TimelineDisplay.Width, 13);
 				// Zoomed out this gives 5 ticks per hour (every 12 min). Zoomed in it gives 6 per
 				// hour (every 10 min).
-				int num1 = 24 * this._hoursPart;
-				for (int index = 0; index < num1; ++index)
+				int tickCount = 24 * this._hoursPart;
+				for (int index = 0; index < tickCount; ++index)
 				{
-					int num2 = index * this._tickWidth + 26;
-					graphics.DrawLine(pen, num2, 5, num2, 13);
+					int x = index * this._tickWidth + LeftRightMargin;
+					graphics.DrawLine(pen, x, 5, x, 13);
 				}
 				using (Font font = new Font("Lato", 8f, FontStyle.Regular))
 				{
@@ -198,8 +189,8 @@ namespace NorneDex.Desktop.Controls.Custom
 						for (int index = 0; index < 24; ++index)
 						{
 							// Each label box is one tick wide and centred on its hour tick.
-							int num2 = index * this._hourWidth + 26 - this._tickWidth / 2;
-							Rectangle layoutRectangle = new Rectangle(num2, 24, this._tickWidth, 15);
+							int x = index * this._hourWidth + LeftRightMargin - this._tickWidth / 2;
+							Rectangle layoutRectangle = new Rectangle(x, 24, this._tickWidth, 15);
 							using (StringFormat format = new StringFormat()
 							{
 								LineAlignment = StringAlignment.Near,
@@ -207,14 +198,14 @@ namespace NorneDex.Desktop.Controls.Custom
 							})
 							{
 								string text = (index < 10 ? "0" : string.Empty) + index.ToString() + ":00";
-								graphics.DrawString(text, font, (Brush)solidBrush, (RectangleF)layoutRectangle, format);
+								graphics.DrawString(text, font, solidBrush, layoutRectangle, format);
 							}
 						}
 					}
 				}
 				if (this._markedTimes.Count > 0)
 				{
-					using (SolidBrush solidBrush = new SolidBrush(Color.FromArgb(0, byte.MaxValue, 1)))
+					using (SolidBrush solidBrush = new SolidBrush(Color.FromArgb(0, 255, 1)))
 					{
 						foreach (DateTime[] markedTime in this._markedTimes)
 						{
@@ -224,23 +215,23 @@ namespace NorneDex.Desktop.Controls.Custom
 							// reaches past midnight.
 							if (markedTime[1].Date > markedTime[0].Date)
 								timeSpan = timeSpan.Add(TimeSpan.FromHours(24.0));
-							int pointFromTimespan1 = this.GetPointFromTimespan(timeOfDay);
-							int pointFromTimespan2 = this.GetPointFromTimespan(timeSpan);
+							int startX = this.GetPointFromTimespan(timeOfDay);
+							int endX = this.GetPointFromTimespan(timeSpan);
 							// Ranges shorter than one pixel are still drawn 1 px wide so they stay
 							// visible.
-							int width = pointFromTimespan2 - pointFromTimespan1 < 1 ? 1 : pointFromTimespan2 - pointFromTimespan1;
-							graphics.FillRectangle((Brush)solidBrush, pointFromTimespan1, 14, width, 7);
+							int width = endX - startX < 1 ? 1 : endX - startX;
+							graphics.FillRectangle(solidBrush, startX, 14, width, 7);
 						}
 					}
 				}
 				// This returns inside the try, so the pen is still disposed by the finally.
-				if (!(this._selectedEndTime != TimeSpan.Zero))
+				if (this._selectedEndTime == TimeSpan.Zero)
 					return;
-				using (SolidBrush solidBrush = new SolidBrush(Color.FromArgb(51, (int)byte.MaxValue, (int)byte.MaxValue, (int)byte.MaxValue)))
+				using (SolidBrush solidBrush = new SolidBrush(Color.FromArgb(51, 255, 255, 255)))
 				{
-					int pointFromTimespan1 = this.GetPointFromTimespan(this._selectedStartTime);
-					int num2 = this.GetPointFromTimespan(this._selectedEndTime) - pointFromTimespan1;
-					graphics.FillRectangle((Brush)solidBrush, pointFromTimespan1, 0, num2, this.Height);
+					int startX = this.GetPointFromTimespan(this._selectedStartTime);
+					int width = this.GetPointFromTimespan(this._selectedEndTime) - startX;
+					graphics.FillRectangle(solidBrush, startX, 0, width, this.Height);
 				}
 			}
 			finally
@@ -251,7 +242,7 @@ namespace NorneDex.Desktop.Controls.Custom
 
 		private void TimelineContainerOnMouseWheel(object sender, MouseEventArgs e)
 		{
-			if (Control.ModifierKeys.HasFlag((Enum)Keys.Control))
+			if (Control.ModifierKeys.HasFlag(Keys.Control))
 			{
 				if (e.Delta > 0)
 				{
@@ -290,8 +281,8 @@ namespace NorneDex.Desktop.Controls.Custom
 		private void ScrollTimelineLeft()
 		{
 			int x = this.TimelineDisplay.Left - 50;
-			if (x < -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width)
-				x = -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width;
+			if (x < -this.TimelineDisplay.Width + this.TimelineContainer.Width)
+				x = -this.TimelineDisplay.Width + this.TimelineContainer.Width;
 			this.TimelineDisplay.Left = x;
 		}
 
@@ -310,10 +301,10 @@ namespace NorneDex.Desktop.Controls.Custom
 			this._minuteWidth = this._hourWidth / 60;
 			this._tickWidth = this._hourWidth / this._hoursPart;
 			// Keeps the same relative scroll position across the width change.
-			double num = (double)this.TimelineDisplay.Left / (double)this.TimelineDisplay.Width;
+			double scrollRatio = (double)this.TimelineDisplay.Left / this.TimelineDisplay.Width;
 			// 24 hours plus both 26 px margins. Zoomed in this is 10132 px, zoomed out 4372 px.
-			this.TimelineDisplay.Width = 24 * this._hourWidth + 52;
-			this.TimelineDisplay.Left = (int)Math.Round(num * (double)this.TimelineDisplay.Width);
+			this.TimelineDisplay.Width = 24 * this._hourWidth + 2 * LeftRightMargin;
+			this.TimelineDisplay.Left = (int)Math.Round(scrollRatio * this.TimelineDisplay.Width);
 		}
 
 		private void SetZoomOutParams()
@@ -322,9 +313,9 @@ namespace NorneDex.Desktop.Controls.Custom
 			this._hourWidth = 180;
 			this._minuteWidth = this._hourWidth / 60;
 			this._tickWidth = this._hourWidth / this._hoursPart;
-			double num = (double)this.TimelineDisplay.Left / (double)this.TimelineDisplay.Width;
-			this.TimelineDisplay.Width = 24 * this._hourWidth + 52;
-			this.TimelineDisplay.Left = (int)Math.Round(num * (double)this.TimelineDisplay.Width);
+			double scrollRatio = (double)this.TimelineDisplay.Left / this.TimelineDisplay.Width;
+			this.TimelineDisplay.Width = 24 * this._hourWidth + 2 * LeftRightMargin;
+			this.TimelineDisplay.Left = (int)Math.Round(scrollRatio * this.TimelineDisplay.Width);
 		}
 
 		/// <summary>
@@ -349,7 +340,7 @@ namespace NorneDex.Desktop.Controls.Custom
 		private void TimeIndicator_MouseUp(object sender, MouseEventArgs e)
 		{
 			this._mouseDown = false;
-			this.TrackerPositionChange?.Invoke((object)this, (EventArgs)new TrackerPositionChangeEventArgs()
+			this.TrackerPositionChange?.Invoke(this, new TrackerPositionChangeEventArgs()
 			{
 				Time = this.GetIndicationPosition()
 			});
@@ -360,11 +351,11 @@ namespace NorneDex.Desktop.Controls.Custom
 			if (!this._mouseDown)
 				return;
 			this.TimeIndicator.Left += e.X - this.TimeIndicator.Width / 2;
-			if (this.TimeIndicator.Left < 26 - this.TimeIndicator.Width / 2)
-				this.TimeIndicator.Left = 26 - this.TimeIndicator.Width / 2;
-			if (this.TimeIndicator.Left <= this.TimelineDisplay.Width - 26 - this.TimeIndicator.Width / 2)
+			if (this.TimeIndicator.Left < LeftRightMargin - this.TimeIndicator.Width / 2)
+				this.TimeIndicator.Left = LeftRightMargin - this.TimeIndicator.Width / 2;
+			if (this.TimeIndicator.Left <= this.TimelineDisplay.Width - LeftRightMargin - this.TimeIndicator.Width / 2)
 				return;
-			this.TimeIndicator.Left = this.TimelineDisplay.Width - 26 - this.TimeIndicator.Width / 2;
+			this.TimeIndicator.Left = this.TimelineDisplay.Width - LeftRightMargin - this.TimeIndicator.Width / 2;
 		}
 
 		private void TimelineDisplay_MouseUp(object sender, MouseEventArgs e) => this._mouseDown = false;
@@ -376,8 +367,8 @@ namespace NorneDex.Desktop.Controls.Custom
 			int x = this.TimelineDisplay.Left + e.X - this._lastLeft;
 			if (x > 0)
 				x = 0;
-			else if (x < -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width)
-				x = -1 * this.TimelineDisplay.Width + this.TimelineContainer.Width;
+			else if (x < -this.TimelineDisplay.Width + this.TimelineContainer.Width)
+				x = -this.TimelineDisplay.Width + this.TimelineContainer.Width;
 			this.TimelineDisplay.Left = x;
 			// A drag is followed by a Click event. This flag makes that click only re-arm itself
 			// instead of moving the indicator.
@@ -389,10 +380,10 @@ namespace NorneDex.Desktop.Controls.Custom
 			MouseEventArgs mouseEventArgs = (MouseEventArgs)e;
 			// A Shift-click selects from the indicator to the clicked minute. Any other click
 			// while a selection exists only clears it.
-			if (Control.ModifierKeys.HasFlag((Enum)Keys.Shift))
+			if (Control.ModifierKeys.HasFlag(Keys.Shift))
 			{
 				this._selectedStartTime = this.GetIndicationPosition();
-				this._selectedEndTime = this.GetTimeSpanFromPoint(mouseEventArgs.X - 26);
+				this._selectedEndTime = this.GetTimeSpanFromPoint(mouseEventArgs.X - LeftRightMargin);
 				this.TimelineDisplay.Invalidate();
 				await Context.Analytics.TrackEvent("Timeline", "Select", "Select time range", fingerprint: Context.UserSettings.Fingerprint, userId: Context.UserInformation?.UserId.ToString());
 			}
@@ -415,9 +406,9 @@ namespace NorneDex.Desktop.Controls.Custom
 				else
 				{
 					this.TimeIndicator.Left = mouseEventArgs.X - this.TimeIndicator.Width / 2;
-					if (this.TimeIndicator.Left < 26 - this.TimeIndicator.Width / 2)
-						this.TimeIndicator.Left = 26 - this.TimeIndicator.Width / 2;
-					this.TrackerPositionChange?.Invoke((object)this, (EventArgs)new TrackerPositionChangeEventArgs()
+					if (this.TimeIndicator.Left < LeftRightMargin - this.TimeIndicator.Width / 2)
+						this.TimeIndicator.Left = LeftRightMargin - this.TimeIndicator.Width / 2;
+					this.TrackerPositionChange?.Invoke(this, new TrackerPositionChangeEventArgs()
 					{
 						Time = this.GetIndicationPosition()
 					});
@@ -431,11 +422,11 @@ namespace NorneDex.Desktop.Controls.Custom
 			// The loop runs on a worker thread and posts one step per pass to the UI thread
 			// until StopTimelineScroll clears _scrolling. It doesn't wait for the step, so the
 			// UI thread can join it.
-			this.countThread = new Thread((ThreadStart)(() =>
+			this._scrollThread = new Thread(() =>
 			{
 				while (this._scrolling)
 				{
-					this.BeginInvoke((Delegate)(MethodInvoker)(() =>
+					this.BeginInvoke((MethodInvoker)(() =>
 					{
 						if (direction == 1)
 							this.ScrollTimelineRight();
@@ -444,25 +435,23 @@ namespace NorneDex.Desktop.Controls.Custom
 					}));
 					Thread.Sleep(Context.UserSettings.TimelineScrollDelay);
 				}
-			}));
-			this.countThread.Start();
+			});
+			this._scrollThread.Start();
 		}
 
 		private void StopTimelineScroll()
 		{
 			this._scrolling = false;
-			this.countThread.Join();
-			this.countThread = (Thread)null;
+			this._scrollThread.Join();
+			this._scrollThread = null;
 		}
 
-		public Tuple<DateTime, DateTime> FirstOrDefaultMarkedTime(
-	  DateTime startTime,
-	  DateTime endTime)
+		public Tuple<DateTime, DateTime> FirstOrDefaultMarkedTime(DateTime startTime, DateTime endTime)
 		{
 			// Strict comparisons, so ranges that only touch at an endpoint don't count as
 			// overlapping. Returns the first match in insertion order, or null.
-			DateTime[] dateTimeArray = this._markedTimes.Where<DateTime[]>((Func<DateTime[], bool>)(t => t[0] < endTime && startTime < t[1])).FirstOrDefault<DateTime[]>();
-			return dateTimeArray != null ? new Tuple<DateTime, DateTime>(dateTimeArray[0], dateTimeArray[1]) : (Tuple<DateTime, DateTime>)null;
+			DateTime[] markedTime = this._markedTimes.Where(t => t[0] < endTime && startTime < t[1]).FirstOrDefault();
+			return markedTime != null ? new Tuple<DateTime, DateTime>(markedTime[0], markedTime[1]) : null;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -492,22 +481,22 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.ScrollLeftPanel.SuspendLayout();
 			((ISupportInitialize)this.LeftScrollImage).BeginInit();
 			this.SuspendLayout();
-			this.TimelineContainer.Controls.Add((Control)this.TimesContainer);
-			this.TimelineContainer.Controls.Add((Control)this.ScrollRightPanel);
-			this.TimelineContainer.Controls.Add((Control)this.ScrollLeftPanel);
+			this.TimelineContainer.Controls.Add(this.TimesContainer);
+			this.TimelineContainer.Controls.Add(this.ScrollRightPanel);
+			this.TimelineContainer.Controls.Add(this.ScrollLeftPanel);
 			this.TimelineContainer.Dock = DockStyle.Fill;
 			this.TimelineContainer.Location = new Point(0, 0);
 			this.TimelineContainer.Name = "TimelineContainer";
 			this.TimelineContainer.Size = new Size(784, 61);
 			this.TimelineContainer.TabIndex = 0;
 			this.TimesContainer.BackColor = Color.FromArgb(89, 112, 123);
-			this.TimesContainer.Controls.Add((Control)this.TimelineDisplay);
+			this.TimesContainer.Controls.Add(this.TimelineDisplay);
 			this.TimesContainer.Dock = DockStyle.Fill;
 			this.TimesContainer.Location = new Point(12, 0);
 			this.TimesContainer.Name = "TimesContainer";
 			this.TimesContainer.Size = new Size(760, 61);
 			this.TimesContainer.TabIndex = 4;
-			this.TimelineDisplay.Controls.Add((Control)this.TimeIndicator);
+			this.TimelineDisplay.Controls.Add(this.TimeIndicator);
 			this.TimelineDisplay.Location = new Point(159, 1);
 			this.TimelineDisplay.Name = "TimelineDisplay";
 			this.TimelineDisplay.Size = new Size(200, 43);
@@ -526,7 +515,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.TimeIndicator.MouseMove += new MouseEventHandler(this.TimeIndicator_MouseMove);
 			this.TimeIndicator.MouseUp += new MouseEventHandler(this.TimeIndicator_MouseUp);
 			this.ScrollRightPanel.BackColor = Color.FromArgb(150, 192, 206);
-			this.ScrollRightPanel.Controls.Add((Control)this.RightScrollImage);
+			this.ScrollRightPanel.Controls.Add(this.RightScrollImage);
 			this.ScrollRightPanel.Dock = DockStyle.Right;
 			this.ScrollRightPanel.Location = new Point(772, 0);
 			this.ScrollRightPanel.Name = "ScrollRightPanel";
@@ -534,7 +523,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.ScrollRightPanel.TabIndex = 3;
 			this.ScrollRightPanel.MouseDown += new MouseEventHandler(this.ScrollRightPanel_MouseDown);
 			this.ScrollRightPanel.MouseUp += new MouseEventHandler(this.ScrollRightPanel_MouseUp);
-			this.RightScrollImage.Image = (Image)Properties.Resources.Timeline_Right;
+			this.RightScrollImage.Image = Properties.Resources.Timeline_Right;
 			this.RightScrollImage.Location = new Point(3, 22);
 			this.RightScrollImage.Name = "RightScrollImage";
 			this.RightScrollImage.Size = new Size(6, 9);
@@ -543,7 +532,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.RightScrollImage.MouseDown += new MouseEventHandler(this.ScrollRightPanel_MouseDown);
 			this.RightScrollImage.MouseUp += new MouseEventHandler(this.ScrollRightPanel_MouseUp);
 			this.ScrollLeftPanel.BackColor = Color.FromArgb(150, 192, 206);
-			this.ScrollLeftPanel.Controls.Add((Control)this.LeftScrollImage);
+			this.ScrollLeftPanel.Controls.Add(this.LeftScrollImage);
 			this.ScrollLeftPanel.Dock = DockStyle.Left;
 			this.ScrollLeftPanel.Location = new Point(0, 0);
 			this.ScrollLeftPanel.Name = "ScrollLeftPanel";
@@ -551,7 +540,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.ScrollLeftPanel.TabIndex = 2;
 			this.ScrollLeftPanel.MouseDown += new MouseEventHandler(this.ScrollLeftPanel_MouseDown);
 			this.ScrollLeftPanel.MouseUp += new MouseEventHandler(this.ScrollLeftPanel_MouseUp);
-			this.LeftScrollImage.Image = (Image)Properties.Resources.Timeline_Left;
+			this.LeftScrollImage.Image = Properties.Resources.Timeline_Left;
 			this.LeftScrollImage.Location = new Point(3, 22);
 			this.LeftScrollImage.Name = "LeftScrollImage";
 			this.LeftScrollImage.Size = new Size(6, 9);
@@ -562,7 +551,7 @@ namespace NorneDex.Desktop.Controls.Custom
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.FromArgb(29, 33, 41);
-			this.Controls.Add((Control)this.TimelineContainer);
+			this.Controls.Add(this.TimelineContainer);
 			this.Name = nameof(Timeline);
 			this.Size = new Size(784, 61);
 			this.Load += new EventHandler(this.Timeline_Load);
