@@ -11,7 +11,7 @@ namespace NorneDex.Desktop.Controls.Custom {
 	/// </summary>
 	public class PtzControls : UserControl {
 		private XUIJoyStick.Direction _lastJoystickDirection;
-		private EventHandler _ptzEventEventHandler;
+		private EventHandler _ptzParameterChangeEventHandler;
 
 		private IContainer components;
 		private Panel panelCircle;
@@ -33,8 +33,8 @@ namespace NorneDex.Desktop.Controls.Custom {
 		[Category("Action")]
 		[Description("Invoked PTZ event occures")]
 		public event EventHandler PtzParameterChange {
-			add { _ptzEventEventHandler += value; }
-			remove { _ptzEventEventHandler -= value; }
+			add { _ptzParameterChangeEventHandler += value; }
+			remove { _ptzParameterChangeEventHandler -= value; }
 		}
 
 		private void PtzControls_Load(object sender, EventArgs e) {
@@ -60,7 +60,7 @@ namespace NorneDex.Desktop.Controls.Custom {
 			var id = sender is PictureBox ? ((PictureBox)sender).Name : ((Common.GradientButton)sender).Name;
 			var direction = GetActionbyId(id);
 
-			_ptzEventEventHandler?.Invoke(this, new PtzEventArgs(direction));
+			_ptzParameterChangeEventHandler?.Invoke(this, new PtzEventArgs(direction));
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace NorneDex.Desktop.Controls.Custom {
 			var id = sender is PictureBox ? ((PictureBox)sender).Name : ((Common.GradientButton)sender).Name;
 			var direction = GetActionbyId(id);
 
-			_ptzEventEventHandler?.Invoke(this, new PtzEventArgs(direction, true));
+			_ptzParameterChangeEventHandler?.Invoke(this, new PtzEventArgs(direction, true));
 		}
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace NorneDex.Desktop.Controls.Custom {
 					break;
 			}
 
-			_ptzEventEventHandler?.Invoke(this, new PtzEventArgs(action, stop));
+			_ptzParameterChangeEventHandler?.Invoke(this, new PtzEventArgs(action, stop));
 
 			// Reads the joystick's current direction, not the argument, so after a stop this holds
 			// None.

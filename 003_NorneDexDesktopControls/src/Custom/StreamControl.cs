@@ -334,9 +334,9 @@ namespace NorneDex.Desktop.Controls.Custom
             return await _stream.StopStreamRecording();
         }
         
-        public void ShowLoader(string insideTtext, string bottomText = null, Font font = null, Font secondaryFont = null)
+        public void ShowLoader(string insideText, string bottomText = null, Font font = null, Font secondaryFont = null)
         {
-            _stream.ShowLoader(insideTtext, bottomText, font, secondaryFont);
+            _stream.ShowLoader(insideText, bottomText, font, secondaryFont);
         }
         
         public void RemoveLoader()

@@ -72,9 +72,9 @@ namespace NorneDex.Desktop.Controls.Custom
             // The action is read from the button's designer Name minus "Btn", so renaming a button
             // silently breaks its case; an unmatched name leaves Icon at its default value. The
             // sender must be a PlaybackIcon or the cast throws.
-            string opearion = ((PlaybackIcon)sender).Name.Replace("Btn", string.Empty);
+            string operation = ((PlaybackIcon)sender).Name.Replace("Btn", string.Empty);
             var eventArgs = new VideoControlClickEventArgs();
-            switch (opearion)
+            switch (operation)
             {
                 case "PlayPause":
                     // Reports the icon shown at the moment of the event, so if a host handler

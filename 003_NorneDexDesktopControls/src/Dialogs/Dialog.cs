@@ -243,11 +243,11 @@ namespace NorneDex.Desktop.Controls.Dialogs
 
             var g = e.Graphics;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            using (var highlighBrush = new SolidBrush(this._highlightedColor))
+            using (var highlightBrush = new SolidBrush(this._highlightedColor))
             {
                 // The circle reaches 10 px past the icon on every side, so the 20x20 icon gets a
                 // 40x40 highlight.
-                g.FillEllipse(highlighBrush, this.imgClose.Left - 10, this.imgClose.Top - 10, this.imgClose.Width + 20, this.imgClose.Height + 20);
+                g.FillEllipse(highlightBrush, this.imgClose.Left - 10, this.imgClose.Top - 10, this.imgClose.Width + 20, this.imgClose.Height + 20);
             }
         }
     }

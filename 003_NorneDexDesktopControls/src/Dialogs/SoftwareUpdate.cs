@@ -21,7 +21,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
         private VersionUpdateInfo _versionUpdateInfo;
         private WebClient _webClient;
         private string _tempFile;
-        private bool _cancledByUser = false;
+        private bool _cancelledByUser = false;
 
 		public DialogBase DialogBase { get; set; } = new DialogBase
 		{
@@ -97,7 +97,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
 		/// </summary>
 		private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-			if (_cancledByUser || e.Cancelled)
+			if (_cancelledByUser || e.Cancelled)
 				return;
 
 			if (e.Error != null)
@@ -136,7 +136,7 @@ namespace NorneDex.Desktop.Controls.Dialogs
 		private async void BtnCancel_Click(object sender, EventArgs e)
 		{
 			Logger.Info("Update cancled by user");
-			_cancledByUser = true;
+			_cancelledByUser = true;
 			await Context.Analytics.TrackEvent("Buttons", "Click", "Cancle Update", null, Context.UserSettings.Fingerprint, Context.UserInformation?.UserId.ToString());
 			_webClient.CancelAsync();
 			((Dialog)Parent).Hide();

@@ -238,8 +238,8 @@ namespace NorneDex.Desktop.Controls.Screens
                     var cipher = new Cipher();
                     // Reverses the Encrypt call in PersistRememberMe. The same Fingerprint value
                     // is the key, so a changed fingerprint cannot decrypt the stored hash.
-                    var excryptedToken = cipher.Decrypt(Context.UserSettings.FingerprintHash, Context.UserSettings.Fingerprint);
-                    authResponse = await Context.RalnotixApi.Login(excryptedToken, Context.UserSettings.Fingerprint);
+                    var refreshToken = cipher.Decrypt(Context.UserSettings.FingerprintHash, Context.UserSettings.Fingerprint);
+                    authResponse = await Context.RalnotixApi.Login(refreshToken, Context.UserSettings.Fingerprint);
                 }
                 else
                 {
