@@ -97,10 +97,9 @@ namespace NorneDex.Desktop.Controls.Screens
             _sitesList.EnvironmentClick = SitesList_EnvironmentClick;
             _ptzControls.PtzParameterChange += PtzControls_PtzParameterChange;
 
-            // The date selector raises its events on a worker thread.
             _dateSelector.FirstDayOfWeek = (DayOfWeek)Context.UserSettings.FirstDayOfWeek;
-            _dateSelector.MonthChanged += (sender, e) => BeginInvoke((Action)(() => MarkRecordedDays(((MonthChangedEventArgs)e).FirstDayOfMonth)));
-            _dateSelector.DateSelected += (sender, e) => BeginInvoke((Action)(() => MarkRecordings(((DateSelectorEventArgs)e).SelectedDate)));
+            _dateSelector.MonthChanged += (sender, e) => MarkRecordedDays(((MonthChangedEventArgs)e).FirstDayOfMonth);
+            _dateSelector.DateSelected += (sender, e) => MarkRecordings(((DateSelectorEventArgs)e).SelectedDate);
             TimeLine.TrackerPositionChange += TimeLine_TrackerPositionChange;
             _videoControls.VideoControlButtonClick += VideoControls_VideoControlButtonClick;
 
